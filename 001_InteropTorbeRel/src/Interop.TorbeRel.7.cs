@@ -16,6 +16,7 @@ namespace Interop.TorbeRel
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1)]
         public virtual extern void UpdateClient(int nEventCode, int nSchemaInstanceNumber, int nMsgID, [MarshalAs(UnmanagedType.Struct)] object variantUpdateRate, [MarshalAs(UnmanagedType.Struct)] object variantParamNo, [MarshalAs(UnmanagedType.Struct)] object variantParamRaw, [MarshalAs(UnmanagedType.Struct)] object variantParamLink, [MarshalAs(UnmanagedType.Struct)] object variantParamEngAndRawText);
+        public virtual extern event IObreVanDBMgrDataCallBackEvents_OnUpdateChangeEventHandler OnUpdateChange;
     }
 
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]

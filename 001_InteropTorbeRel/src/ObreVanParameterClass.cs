@@ -20,7 +20,7 @@ namespace Interop.TorbeRel {
         /// <param name="nParameterNumber">Internal parameter number.</param>
         /// <param name="pdwInternalValue">Internal parameter value.</param>
         [System.Runtime.InteropServices.DispIdAttribute(1)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void ConvertEngineeringToInternal([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrEngineeringValue, out uint pdwInternalValue);
         
         /// <summary>
@@ -31,7 +31,7 @@ namespace Interop.TorbeRel {
         /// <param name="nParameterNumber">Internal parameter number.</param>
         /// <param name="dwInternalValue">Internal parameter value.</param>
         [System.Runtime.InteropServices.DispIdAttribute(2)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void ConvertInternalToEngineering([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] uint dwInternalValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngineeringValue);
         
         /// <summary>
@@ -42,7 +42,7 @@ namespace Interop.TorbeRel {
         /// <param name="bstrSearchText">Text to find in parameter's name.</param>
         /// <param name="pnFoundParameterNumber">Parameter number of found parameter.</param>
         [System.Runtime.InteropServices.DispIdAttribute(3)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void FindParameter([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nStartParameterNumber, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrSearchText, [System.Runtime.InteropServices.InAttribute()] int nSearchMode, out int pnFoundParameterNumber);
         
         /// <summary>
@@ -52,7 +52,7 @@ namespace Interop.TorbeRel {
         /// <param name="nSinkParameter">Sink parameter.</param>
         /// <param name="pnSourceParameter">Source parameter.</param>
         [System.Runtime.InteropServices.DispIdAttribute(4)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetLinkSource([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nSinkParameter, out int pnSourceParameter);
         
         /// <summary>
@@ -72,7 +72,7 @@ namespace Interop.TorbeRel {
         /// <param name="pbstrEngMinValue">Minimum eng value.</param>
         /// <param name="pbstrEngMaxValue">Maximum eng value.</param>
         [System.Runtime.InteropServices.DispIdAttribute(5)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetNextParameterAttributesFull([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nCurrentParameter, out int pnNextParameterNumber, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrParameterName, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngUnits, out uint pdwInitValue, out uint pdwMinValue, out uint pdwMaxValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngInitValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngMinValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngMaxValue, out int pnDataType, out uint pdwAttributeFlags);
         
         /// <summary>
@@ -90,7 +90,7 @@ namespace Interop.TorbeRel {
         /// <param name="pbstrParameterAlias">Parameter's alias</param>
         /// <param name="pnSourceParameter">Source Parameter</param>
         [System.Runtime.InteropServices.DispIdAttribute(6)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetNextParameterDataFull([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nCurrentParameterNumber, out int pnNextParameterNumber, out uint pdwValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrValueAsText, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrParameterComment, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrParameterAlias, out int pnSourceParameter);
         
         /// <summary>
@@ -101,7 +101,7 @@ namespace Interop.TorbeRel {
         /// <param name="nCurrentParameter">Current parameter number.</param>
         /// <param name="pnNextParameterNumber">Next parameter's number.</param>
         [System.Runtime.InteropServices.DispIdAttribute(7)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetNextParameterNumber([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nCurrentParameter, out int pnNextParameterNumber);
         
         /// <summary>
@@ -112,7 +112,7 @@ namespace Interop.TorbeRel {
         /// <param name="pnNextParameterNumber">Next parameter's number.</param>
         /// <param name="pdwValue">Next parameter's (live) internal value.</param>
         [System.Runtime.InteropServices.DispIdAttribute(8)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetNextParameterValue([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nCurrentParameterNumber, out int pnNextParameterNumber, out uint pdwValue);
         
         /// <summary>
@@ -122,7 +122,7 @@ namespace Interop.TorbeRel {
         /// <param name="nParameterNumber">Parameter.</param>
         /// <param name="pbstrParameterAlias">Parameter's alias.</param>
         [System.Runtime.InteropServices.DispIdAttribute(9)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetParameterAlias([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrParameterAlias);
         
         /// <summary>
@@ -131,7 +131,7 @@ namespace Interop.TorbeRel {
         /// <param name="nSchemaInstanceNumber">Drive's schema number.</param>
         /// <param name="nParameterNumber">Parameter.</param>
         [System.Runtime.InteropServices.DispIdAttribute(10)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetParameterAttribute([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] int nAttributeID, out int pnAttributeValue);
         
         /// <summary>
@@ -142,7 +142,7 @@ namespace Interop.TorbeRel {
         /// <param name="nAttribute">Attribute.</param>
         /// <param name="pbFlag">Attribute bit value.</param>
         [System.Runtime.InteropServices.DispIdAttribute(11)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetParameterAttributeFlag([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] int nAttribute, out int pbFlag);
         
         /// <summary>
@@ -158,7 +158,7 @@ namespace Interop.TorbeRel {
         ///  High limit for data-range checking.</param>
         /// <param name="pdwAttributeFlags">Parameter's attribute flags.</param>
         [System.Runtime.InteropServices.DispIdAttribute(12)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetParameterAttributesFull([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrParameterName, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngUnits, out uint pdwInitValue, out uint pdwMinValue, out uint pdwMaxValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngInitValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngMinValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngMaxValue, out int pnDataType, out uint pdwAttributeFlags);
         
         /// <summary>
@@ -168,7 +168,7 @@ namespace Interop.TorbeRel {
         /// <param name="nParameterNumber">Parameter.</param>
         /// <param name="pbstrComment">Parameter's comment.</param>
         [System.Runtime.InteropServices.DispIdAttribute(13)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetParameterComment([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrComment);
         
         /// <summary>
@@ -184,7 +184,7 @@ namespace Interop.TorbeRel {
         /// <param name="pbstrParameterAlias">User's alias on parameter.</param>
         /// <param name="pnSourceParameter">Parameter's link.</param>
         [System.Runtime.InteropServices.DispIdAttribute(14)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetParameterDataFull([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, out uint pdwValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrValueAsText, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrParameterComment, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrParameterAlias, out int pnSourceParameter);
         
         /// <summary>
@@ -194,7 +194,7 @@ namespace Interop.TorbeRel {
         /// <param name="nParameterNumber">Parameter.</param>
         /// <param name="pbstrEngValue">Live drive's parameter value in eng units.</param>
         [System.Runtime.InteropServices.DispIdAttribute(15)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetParameterEngValue([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngValue);
         
         /// <summary>
@@ -205,7 +205,7 @@ namespace Interop.TorbeRel {
         /// <param name="nSchemaInstanceNumber">Drive's schema number.</param>
         /// <param name="nParameterNumber">Enum parameter number.</param>
         [System.Runtime.InteropServices.DispIdAttribute(16)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetParameterEnumText([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] uint dwEnumValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrText);
         
         /// <summary>
@@ -215,7 +215,7 @@ namespace Interop.TorbeRel {
         /// <param name="nParameterNumber">Parameter.</param>
         /// <param name="pbstrParameterName">Parameter's name.</param>
         [System.Runtime.InteropServices.DispIdAttribute(17)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetParameterName([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrParameterName);
         
         /// <summary>
@@ -226,7 +226,7 @@ namespace Interop.TorbeRel {
         /// <param name="bReadFromDrive">Read from the drive? (True/False)</param>
         /// <param name="pdwValue">Parameter's (live) internal value.</param>
         [System.Runtime.InteropServices.DispIdAttribute(18)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetParameterValue([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] int bReadFromDrive, out uint pdwValue);
         
         /// <summary>
@@ -239,7 +239,7 @@ namespace Interop.TorbeRel {
         /// <param name="pdwValue">Parameter's (live) internal value.</param>
         /// <param name="pbstrValueAsText">Text translation of parameter's internal value.</param>
         [System.Runtime.InteropServices.DispIdAttribute(19)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetParameterValueWithText([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] int bReadFromDrive, out uint pdwValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrValueAsText);
         
         /// <summary>
@@ -251,7 +251,7 @@ namespace Interop.TorbeRel {
         /// <param name="nCurrentParameter">Current parameter.</param>
         /// <param name="pnPreviousParameterNumber">Previous parameter.</param>
         [System.Runtime.InteropServices.DispIdAttribute(20)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetPreviousParameterNumber([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nCurrentParameter, out int pnPreviousParameterNumber);
         
         /// <summary>
@@ -261,7 +261,7 @@ namespace Interop.TorbeRel {
         /// <param name="nSchemaInstanceNumber">Drive's schema number.</param>
         /// <param name="nParameterNumber">Parameter (internal number).</param>
         [System.Runtime.InteropServices.DispIdAttribute(21)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Help_DisplayParameterHelpWindow([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] uint dwHandleWndCaller);
         
         /// <summary>
@@ -272,7 +272,7 @@ namespace Interop.TorbeRel {
         /// <param name="nParameterNumber">Parameter (internal number).</param>
         /// <param name="pbstrHelpText">Parameter's help text in the help file - DPI.CHM.</param>
         [System.Runtime.InteropServices.DispIdAttribute(22)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Help_GetParameterDPIHelpText([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrHelpText);
         
         /// <summary>
@@ -282,7 +282,7 @@ namespace Interop.TorbeRel {
         /// <param name="nSinkParameter">Sink parameter.</param>
         /// <param name="nSourceParameter">Source parameter.</param>
         [System.Runtime.InteropServices.DispIdAttribute(23)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetLinkSource([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nSinkParameter, [System.Runtime.InteropServices.InAttribute()] int nSourceParameter);
         
         /// <summary>
@@ -292,7 +292,7 @@ namespace Interop.TorbeRel {
         /// <param name="nParameterNumber">Parameter.</param>
         /// <param name="bstrParameterAlias">Parameter's alias.</param>
         [System.Runtime.InteropServices.DispIdAttribute(24)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetParameterAlias([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrParameterAlias);
         
         /// <summary>
@@ -302,7 +302,7 @@ namespace Interop.TorbeRel {
         /// <param name="nParameterNumber">Parameter.</param>
         /// <param name="bstrComment">Parameter's comment.</param>
         [System.Runtime.InteropServices.DispIdAttribute(25)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetParameterComment([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrComment);
         
         /// <summary>
@@ -316,7 +316,7 @@ namespace Interop.TorbeRel {
         /// <param name="bstrParameterAlias">Parameter's alias.</param>
         /// <param name="nSourceParameter">The parameter's link (source).</param>
         [System.Runtime.InteropServices.DispIdAttribute(26)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetParameterDataFull([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] uint dwValue, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrParameterComment, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrParameterAlias, [System.Runtime.InteropServices.InAttribute()] int nSourceParameter);
         
         /// <summary>
@@ -328,7 +328,7 @@ namespace Interop.TorbeRel {
         /// <param name="nParameterNumber">Parameter.</param>
         /// <param name="bstrEngValue">Engineering/user eng value.</param>
         [System.Runtime.InteropServices.DispIdAttribute(27)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetParameterEngValue([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrEngValue);
         
         /// <summary>
@@ -339,7 +339,7 @@ namespace Interop.TorbeRel {
         /// <param name="nParameterNumber">Parameter</param>
         /// <param name="dwValue">Drive's internal value.</param>
         [System.Runtime.InteropServices.DispIdAttribute(28)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetParameterValue([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] uint dwValue);
         
         /// <summary>
@@ -349,7 +349,7 @@ namespace Interop.TorbeRel {
         /// <param name="nSinkParameter">Sink parameter.</param>
         /// <param name="nSourceParameter">Source parameter.</param>
         [System.Runtime.InteropServices.DispIdAttribute(29)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void UpdateLinkSource([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nSinkParameter, [System.Runtime.InteropServices.InAttribute()] int nSourceParameter);
         
         /// <summary>
@@ -360,7 +360,7 @@ namespace Interop.TorbeRel {
         /// <param name="nParameterNumber">Parameter.</param>
         /// <param name="dwValue">Drive's internal value.</param>
         [System.Runtime.InteropServices.DispIdAttribute(30)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void UpdateParameterValue([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] uint dwValue);
         
         /// <summary>
@@ -372,7 +372,7 @@ namespace Interop.TorbeRel {
         /// <param name="dwInternalValue">Drive's internal value.</param>
         /// <param name="pbValueIsInRange">True/False - the value is within range.</param>
         [System.Runtime.InteropServices.DispIdAttribute(31)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void IsValueInRange([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] uint dwInternalValue, out int pbValueIsInRange);
         
         /// <summary>
@@ -382,7 +382,7 @@ namespace Interop.TorbeRel {
         /// <param name="nSinkParameter">Sink parameter.</param>
         /// <param name="dwValue">Internal schema value.</param>
         [System.Runtime.InteropServices.DispIdAttribute(32)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void RemoveLinkAndSetValue([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nSinkParameter, [System.Runtime.InteropServices.InAttribute()] uint dwValue);
         
         /// <summary>
@@ -394,7 +394,7 @@ namespace Interop.TorbeRel {
         /// <param name="bReadFromDrive">Read from the drive? (True/False).</param>
         /// <param name="pvariantValue">Parameter's (Live) value.</param>
         [System.Runtime.InteropServices.DispIdAttribute(33)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void VB_GetParameterValue([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] int bReadFromDrive, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] out object pvariantValue);
         
         /// <summary>
@@ -404,7 +404,7 @@ namespace Interop.TorbeRel {
         /// <param name="nParameterNumber">Parameter.</param>
         /// <param name="variantValue">Parameter's (Live) value.</param>
         [System.Runtime.InteropServices.DispIdAttribute(34)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void VB_SetParameterValue([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] object variantValue);
         
         /// <summary>
@@ -417,7 +417,7 @@ namespace Interop.TorbeRel {
         /// <param name="pbstrLink">String equivalent of link value.</param>
         /// <param name="bDisplayError">Display an error message?</param>
         [System.Runtime.InteropServices.DispIdAttribute(35)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void LinkToString([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nLink, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrLink, [System.Runtime.InteropServices.InAttribute()] int bDisplayError);
         
         /// <summary>
@@ -432,7 +432,7 @@ namespace Interop.TorbeRel {
         ///  whether or not an error message 
         ///  should be displayed.</param>
         [System.Runtime.InteropServices.DispIdAttribute(36)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void StringToLink([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrLink, out int pnLink, [System.Runtime.InteropServices.InAttribute()] int bDisplayError);
         
         /// <summary>
@@ -446,7 +446,7 @@ namespace Interop.TorbeRel {
         /// <param name="pbIsValid">Boolean value to indicated whether or not the
         ///  link is valid.</param>
         [System.Runtime.InteropServices.DispIdAttribute(37)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void IsValidLink([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nLink, [System.Runtime.InteropServices.InAttribute()] int nType, out int pbIsValid);
         
         /// <summary>
@@ -466,7 +466,7 @@ namespace Interop.TorbeRel {
         /// <param name="pnDataType">Parameter's internal data type.</param>
         /// <param name="pvariantAttributeFlags">Parameter's attribute flags.</param>
         [System.Runtime.InteropServices.DispIdAttribute(38)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void VB_GetParameterAttributesFull([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrParameterName, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngUnits, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] out object pvariantInitValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] out object pvariantMinValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] out object pvariantMaxValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngInitValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngMinValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngMaxValue, out int pnDataType, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] out object pvariantAttributeFlags);
         
         /// <summary>
@@ -478,7 +478,7 @@ namespace Interop.TorbeRel {
         /// <param name="variantEnumValue">Enumeration value (from the data range)</param>
         /// <param name="pbstrText">The enum text value</param>
         [System.Runtime.InteropServices.DispIdAttribute(39)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void VB_GetParameterEnumText([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] object variantEnumValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrText);
         
         /// <summary>
@@ -487,7 +487,7 @@ namespace Interop.TorbeRel {
         /// <param name="nSchemaInstanceNumber">Drive's schema number.</param>
         /// <param name="nParameterNumber">Parameter.</param>
         [System.Runtime.InteropServices.DispIdAttribute(40)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void VB_GetConversionFormula([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] int nFormulaSelect, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] out object pvariantMultValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] out object pvariantDivValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] out object pvariantBaseValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] out object pvariantOffsetValue, out int pnMultParameter, out int pnDivParameter, out int pnBaseParameter, out int pnOffsetParameter, out int pnPrecision, out int pnConversionCode);
         
         /// <summary>
@@ -501,7 +501,7 @@ namespace Interop.TorbeRel {
         /// <param name="pnErrorType">see in ConvertValueError</param>
         /// <param name="bDisplayErrorMsg">determines if error messages are displayed (RDT1 equivalent only)</param>
         [System.Runtime.InteropServices.DispIdAttribute(41)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void IsTextValueValid([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrTextValue, [System.Runtime.InteropServices.InAttribute()] int nValueType, out int pbIsValid, out int pnErrorType, int bDisplayErrorMsg);
         
         /// <summary>
@@ -516,7 +516,7 @@ namespace Interop.TorbeRel {
         /// <param name="pfOffsetValue">Offset</param>
         /// <param name="pnPrecision">Precision</param>
         [System.Runtime.InteropServices.DispIdAttribute(42)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetActiveFormulaData([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] int nFormulaSelect, out float pfMultValue, out float pfDivValue, out float pfBaseValue, out float pfOffsetValue, out int pnPrecision);
         
         /// <summary>
@@ -527,7 +527,7 @@ namespace Interop.TorbeRel {
         /// <param name="nParameterNumber">Parameter</param>
         /// <param name="pnDataType">Parameter's data type</param>
         [System.Runtime.InteropServices.DispIdAttribute(43)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetSDKDataType([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, out int pnDataType);
         
         /// <summary>
@@ -545,7 +545,7 @@ namespace Interop.TorbeRel {
         /// <param name="pbstrParameterAlias">Parameter's alias</param>
         /// <param name="pnSourceParameter">Source Parameter</param>
         [System.Runtime.InteropServices.DispIdAttribute(44)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetParameterDataFull_1([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] int bReadFromDrive, out uint pdwValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrValueAsText, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrParameterComment, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrParameterAlias, out int pnSourceParameter);
         
         /// <summary>
@@ -556,7 +556,7 @@ namespace Interop.TorbeRel {
         /// <param name="bReadFromDrive">Read from the drive?</param>
         /// <param name="pbstrEngValue">engineering value</param>
         [System.Runtime.InteropServices.DispIdAttribute(45)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetParameterEngValue_1([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] int bReadFromDrive, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngValue);
         
         /// <summary>
@@ -582,7 +582,7 @@ namespace Interop.TorbeRel {
         /// <param name="pnDataType">Parameter's data type</param>
         /// <param name="pdwAttributeFlags">Attribute's attribute flags</param>
         [System.Runtime.InteropServices.DispIdAttribute(46)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetParameterAttributesFullDisplay([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumberDisplay, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrParameterName, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrParameterNameDisplay, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngUnits, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngUnitsDisplay, out uint pdwInitValue, out uint pdwMinValue, out uint pdwMaxValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngInitValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngInitValueDisplay, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngMinValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngMinValueDisplay, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngMaxValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrEngMaxValueDisplay, out int pnDataType, out uint pdwAttributeFlags);
         
         /// <summary>
@@ -592,7 +592,7 @@ namespace Interop.TorbeRel {
         /// <param name="nParameterNumber">parameter</param>
         /// <param name="pbstrPortList">port list</param>
         [System.Runtime.InteropServices.DispIdAttribute(47)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetSelectorPortList([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrPortList);
         
         /// <summary>
@@ -604,7 +604,7 @@ namespace Interop.TorbeRel {
         /// <param name="nPortToQuery">port number to query</param>
         /// <param name="pbstrParameterList">list of parameters</param>
         [System.Runtime.InteropServices.DispIdAttribute(48)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetSelectorParameterList([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] int nPortToQuery, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrParameterList);
         
         /// <summary>
@@ -618,7 +618,7 @@ namespace Interop.TorbeRel {
         /// <param name="pnParameter">actual parameter number</param>
         /// <param name="pnBitNumber">bit number</param>
         [System.Runtime.InteropServices.DispIdAttribute(49)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void ConvertIndirectToPortParamBit([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] uint dwInternalValue, out int pnPortNumber, out int pnParameter, out int pnBitNumber);
         
         /// <summary>
@@ -630,7 +630,7 @@ namespace Interop.TorbeRel {
         /// <param name="nParameterToQuery">parameter to query</param>
         /// <param name="pbstrBitList">bit list</param>
         [System.Runtime.InteropServices.DispIdAttribute(50)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetSelectorParameterBitList([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] int nPortToQuery, [System.Runtime.InteropServices.InAttribute()] int nParameterToQuery, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrBitList);
         
         /// <summary>
@@ -640,7 +640,7 @@ namespace Interop.TorbeRel {
         /// <param name="nParameterNumber">parameter</param>
         /// <param name="pdwExtendedAttributeFlags">returns the extended attribute flags</param>
         [System.Runtime.InteropServices.DispIdAttribute(51)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetParameterExtendedAttributeFlags([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, out uint pdwExtendedAttributeFlags);
         
         /// <summary>
@@ -650,7 +650,7 @@ namespace Interop.TorbeRel {
         /// <param name="nParameterNumber">parameter</param>
         /// <param name="pbstrPortList">available port to query</param>
         [System.Runtime.InteropServices.DispIdAttribute(52)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetParameterReferencePortList([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrPortList);
         
         /// <summary>
@@ -661,7 +661,7 @@ namespace Interop.TorbeRel {
         /// <param name="dwInternalValue">internal value</param>
         /// <param name="pbstrTextValue">text value</param>
         [System.Runtime.InteropServices.DispIdAttribute(53)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void ConvertIndirectOrReferenceInternalToText([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] uint dwInternalValue, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrTextValue);
         
         /// <summary>
@@ -673,7 +673,7 @@ namespace Interop.TorbeRel {
         /// <param name="nPortToQuery">port number to query</param>
         /// <param name="pbstrParameterList">list of parameters</param>
         [System.Runtime.InteropServices.DispIdAttribute(54)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetReferenceParameterList([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] int nPortToQuery, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrParameterList);
         
         /// <summary>
@@ -684,7 +684,7 @@ namespace Interop.TorbeRel {
         /// <param name="nAttributeID">text attribute ID</param>
         /// <param name="pbstrText">text of the attribute</param>
         [System.Runtime.InteropServices.DispIdAttribute(55)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetParameterTextAttribute([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, [System.Runtime.InteropServices.InAttribute()] int nParameterNumber, [System.Runtime.InteropServices.InAttribute()] int nAttributeID, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrText);
         
         /// <summary>
@@ -696,7 +696,7 @@ namespace Interop.TorbeRel {
         /// <param name="pnNumberOfParameters">the total number of parameters who s min, max, or default values will change due to other parameter settings in this SchematInstance</param>
         /// <param name="pbstrParameterList">whitespace deliminated string of hex parameter numbers</param>
         [System.Runtime.InteropServices.DispIdAttribute(56)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetMinMaxDefaultProviderList([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, out int pnNumberOfParameters, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrParameterList);
         
         /// <summary>
@@ -710,7 +710,7 @@ namespace Interop.TorbeRel {
         /// <param name="pnNumberOfParameters">number of parameters outside of range</param>
         /// <param name="pbstrParameterList">whitespace deliminated string of hex parameter numbers</param>
         [System.Runtime.InteropServices.DispIdAttribute(57)]
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetOutOfRangeParameters([System.Runtime.InteropServices.InAttribute()] int nSchemaInstanceNumber, out int pnNumberOfParameters, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pbstrParameterList);
     }
 }
