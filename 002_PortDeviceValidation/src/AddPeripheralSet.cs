@@ -5,9 +5,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 
-using Launch.Shared;
-using HostInformation;
-using RADrvDBMgrLib;
 
 namespace PortDeviceValidation
 {

@@ -13,7 +13,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using FenlevioSoftware.FileServices;
 
 namespace PortDeviceValidation
 {

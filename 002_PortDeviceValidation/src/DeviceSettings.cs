@@ -5,9 +5,6 @@ using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using Launch.Shared;
-using HostInformation;
-using RADrvDBMgrLib;
 
 namespace PortDeviceValidation
 {

@@ -74,7 +74,7 @@ namespace PortDeviceValidation
                     continue;
 
                 //check if the host can fit us in
-                if (!HostDeviceInfo.CanAdd(deviceValue, info.Port, IncludeUsedPorts, true, out texts))
+                if (HostDeviceInfo.CanAdd(deviceValue, info.Port, IncludeUsedPorts, true, out texts) == MyBool.FALSE)
                     continue;
 
                 //the displaceInfos provide all of the info that the destination
@@ -107,7 +107,7 @@ namespace PortDeviceValidation
 
         /// <summary>
         /// Checks the device currently recorded for nPort against that port's own rules, with an
-        /// empty override list. Any PortCanHoldDevice result other than Nums.FALSE counts as valid.
+        /// empty override list. Any PortCanHoldDevice result other than MyBool.FALSE counts as valid.
         /// The entry is read straight from the Ports indexer, so nPort must be one that Ports can
         /// look up.
         /// </summary>
@@ -116,7 +116,7 @@ namespace PortDeviceValidation
             NodeInfo HostDeviceInfo = new NodeInfo(nHostSchemaInstance, new List<OverrideInfo>());
 
             PortDeviceID port = HostDeviceInfo.Ports[nPort];
-            if (port.PortCanHoldDevice(port.DeviceValue) == Nums.FALSE)
+            if (port.PortCanHoldDevice(port.DeviceValue) == MyBool.FALSE)
                 return false;
             
             return true;
@@ -269,8 +269,8 @@ namespace PortDeviceValidation
                         //remove the ports that can't fit our port
                         for (int i = deviceGroups.Count - 1; i >= 0; i--)
                         {
-                            // Only a Nums.FALSE answer removes a set; every other answer keeps it.
-                            if (SlotDeviceInfo.CanAdd(deviceGroups[i], nPort, IncludeUsedPorts, true) == Nums.FALSE)
+                            // Only a MyBool.FALSE answer removes a set; every other answer keeps it.
+                            if (SlotDeviceInfo.CanAdd(deviceGroups[i], nPort, IncludeUsedPorts, true) == MyBool.FALSE)
                                 deviceGroups.RemoveAt(i);
                         }
 
@@ -333,7 +333,7 @@ namespace PortDeviceValidation
                                     // holds its own displacement groups. Device sets are fetched
                                     // only when the answer is not FALSE; otherwise ids stays null
                                     // and the device is skipped.
-                                    if (SlotDeviceInfo.CanAdd(temp.DeviceValue, nPort, IncludeUsedPorts, true, out texts) != Nums.FALSE)
+                                    if (SlotDeviceInfo.CanAdd(temp.DeviceValue, nPort, IncludeUsedPorts, true, out texts) != MyBool.FALSE)
                                         ids = SlotDeviceInfo.GetDeviceSetsForDevice(temp);
 
                                     // A device is listed only when it has at least one device set
@@ -405,7 +405,7 @@ namespace PortDeviceValidation
                 else
                     possible = SlotDeviceInfo.CanReplaceDisplacedPortsAfterAdd(device.DeviceValue, IncludeUsedPorts, out data);
 
-                if (possible != Nums.FALSE)
+                if (possible != MyBool.FALSE)
                 {
                     DisplacePortText text = SlotDeviceInfo.FindGoodReplacementCombo(data);
 

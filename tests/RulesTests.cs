@@ -1,0 +1,114 @@
+using System.Xml;
+using PortDeviceValidation;
+using Xunit;
+
+namespace PortDeviceValidation.Tests
+{
+    public class RulesTests
+    {
+        [Fact]
+        public void NumsIncludedInAnswersMaybeForUncheckedAndTrueForAny()
+        {
+            Nums five = 5;
+            Assert.Equal(MyBool.TRUE, five.IncludedIn(5));
+            Assert.Equal(MyBool.FALSE, five.IncludedIn(6));
+            Assert.Equal(MyBool.TRUE, five.IncludedIn(Nums.Undefined_Any));
+            Assert.Equal(MyBool.MAYBE, five.IncludedIn(Nums.DoNotCheck_None));
+            Assert.Equal(MyBool.MAYBE, ((Nums)Nums.Unspecified_DoNotOverride).IncludedIn(Nums.Undefined_Any));
+
+            Communication dpiAndDsi = Communication.DPI | Communication.DSI;
+            Assert.Equal(MyBool.TRUE, Communication.DSI.IncludedIn(dpiAndDsi));
+            Assert.Equal(MyBool.FALSE, Communication.SCANport.IncludedIn(dpiAndDsi));
+            Assert.Equal(MyBool.MAYBE, Communication.SCANport.IncludedIn(Nums.DoNotCheck_None));
+        }
+
+        [Fact]
+        public void NumsTextRoundTripsAndRejectsGarbage()
+        {
+            Assert.Equal(26, Nums.GetInteger("0x1A").Number);
+            Assert.Equal(-1, Nums.GetInteger(((Nums)Nums.Undefined_Any).ToString()).Number);
+            Nums n;
+            Assert.False(Nums.TryGetInteger("twelve", out n));
+            Assert.Throws<System.FormatException>(() => Nums.GetInteger("twelve"));
+            Assert.Equal(MyBool.MAYBE, MyBool.GetBool("maybe"));
+        }
+
+        [Fact]
+        public void MyBoolAndOrAreThreeValued()
+        {
+            MyBool t = MyBool.TRUE, f = MyBool.FALSE, m = MyBool.MAYBE;
+            Assert.Equal(t, t & t);
+            Assert.Equal(f, t & f);
+            Assert.Equal(m, t & m);
+            Assert.Equal(f, f & m);
+            Assert.Equal(t, t | f);
+            Assert.Equal(t, m | t);
+            Assert.Equal(m, m | f);
+            Assert.Equal(f, f | f);
+        }
+
+        static XmlNode Node(string xml)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            return doc.DocumentElement;
+        }
+
+        static DeviceID Device(int family, int config, int major)
+        {
+            return new DeviceID(1, 0, family, config, major, 1, 0, 0, 0);
+        }
+
+        [Fact]
+        public void DeviceIDRangeReadsNumbersAndMinMaxAndIncludesWithin()
+        {
+            DeviceIDRange range = DeviceIDRange.Create(Node(
+                "<DeviceIdentity><VendorID>1</VendorID><FamilyCode><MinMax><Min>0x10</Min><Max>0x20</Max></MinMax></FamilyCode>" +
+                "<MajorRev>2</MajorRev><Communication>DPI</Communication><IsPeripheral>TRUE</IsPeripheral></DeviceIdentity>"));
+            Assert.Equal(16, range.FamilyCode_Min.Number);
+            Assert.Equal(32, range.FamilyCode_Max.Number);
+            Assert.Equal(Nums.Undefined_Any, range.ConfigCode_Min.Number);
+
+            Assert.Equal(MyBool.TRUE, range.Includes(Device(0x18, 7, 2)));
+            Assert.Equal(MyBool.FALSE, range.Includes(Device(0x21, 7, 2)));
+            Assert.Equal(MyBool.FALSE, range.Includes(Device(0x18, 7, 3)));
+
+            DeviceIDValue dsi = new DeviceIDValue(Device(0x18, 7, 2), Communication.DSI, 0, MyBool.TRUE, "x", "", "", "", "", null);
+            DeviceIDValue dpi = new DeviceIDValue(Device(0x18, 7, 2), Communication.DPI, 0, MyBool.TRUE, "x", "", "", "", "", null);
+            Assert.Equal(MyBool.FALSE, range.Includes(dsi));
+            Assert.Equal(MyBool.TRUE, range.Includes(dpi));
+
+            Assert.Null(DeviceIDRange.Create(Node("<DeviceIdentity><FamilyCode>abc</FamilyCode></DeviceIdentity>")));
+        }
+
+        [Fact]
+        public void DeviceIDRangeXmlReadsBack()
+        {
+            DeviceIDRange range = DeviceIDRange.Create(Node(
+                "<DeviceIdentity><VendorID>1</VendorID><FamilyCode><MinMax><Min>16</Min><Max>32</Max></MinMax></FamilyCode></DeviceIdentity>"));
+            System.Text.StringBuilder text = new System.Text.StringBuilder();
+            using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true }))
+                range.ToXml(writer);
+            DeviceIDRange again = DeviceIDRange.Create(Node(text.ToString()));
+            Assert.Equal(16, again.FamilyCode_Min.Number);
+            Assert.Equal(32, again.FamilyCode_Max.Number);
+            Assert.Equal(1, again.VendorCode_Max.Number);
+        }
+
+        [Fact]
+        public void DeviceIDSetIncludesReferencedSetsAndHonoursExcludes()
+        {
+            XmlNode info = Node(
+                "<CustomDeviceInfo>" +
+                "<DeviceIdentitySet ID='Encoders'><DeviceIdentity><FamilyCode><MinMax><Min>16</Min><Max>32</Max></MinMax></FamilyCode></DeviceIdentity>" +
+                "<Exclude><DeviceIdentity><FamilyCode>20</FamilyCode></DeviceIdentity></Exclude></DeviceIdentitySet>" +
+                "<AddPeripheral><IdentitySet>Encoders</IdentitySet></AddPeripheral>" +
+                "</CustomDeviceInfo>");
+            DeviceIDSet set = DeviceIDSet.Create(info.SelectSingleNode("AddPeripheral/IdentitySet"), new System.Collections.Generic.List<DeviceIDSet>());
+            Assert.Equal("Encoders", set.Identification);
+            Assert.Equal(MyBool.TRUE, set.Includes(Device(17, 1, 1)));
+            Assert.Equal(MyBool.FALSE, set.Includes(Device(20, 1, 1)));
+            Assert.Equal(MyBool.FALSE, set.Includes(Device(40, 1, 1)));
+        }
+    }
+}
