@@ -110,5 +110,22 @@ namespace PortDeviceValidation.Tests
             Assert.Equal(MyBool.FALSE, set.Includes(Device(20, 1, 1)));
             Assert.Equal(MyBool.FALSE, set.Includes(Device(40, 1, 1)));
         }
+
+        [Fact]
+        public void DeviceIDSetCombinesThePresentDevicesAsItsCombineSays()
+        {
+            System.Func<string, DeviceIDSet> set = combine => DeviceIDSet.Create(Node(
+                "<Requires Combine='" + combine + "'><DeviceIdentity><FamilyCode>16</FamilyCode></DeviceIdentity>" +
+                "<DeviceIdentity><FamilyCode>32</FamilyCode></DeviceIdentity></Requires>"), null);
+            var none = new System.Collections.Generic.List<DeviceID> { Device(48, 0, 1) };
+            var one = new System.Collections.Generic.List<DeviceID> { Device(16, 0, 1), Device(48, 0, 1) };
+            var both = new System.Collections.Generic.List<DeviceID> { Device(16, 0, 1), Device(32, 0, 1) };
+
+            Assert.Equal(new[] { MyBool.FALSE, MyBool.TRUE, MyBool.TRUE }, new[] { set("OR").Includes(none), set("OR").Includes(one), set("OR").Includes(both) });
+            Assert.Equal(new[] { MyBool.FALSE, MyBool.FALSE, MyBool.TRUE }, new[] { set("AND").Includes(none), set("AND").Includes(one), set("AND").Includes(both) });
+            Assert.Equal(new[] { MyBool.TRUE, MyBool.FALSE, MyBool.FALSE }, new[] { set("NOR").Includes(none), set("NOR").Includes(one), set("NOR").Includes(both) });
+            Assert.Equal(new[] { MyBool.TRUE, MyBool.TRUE, MyBool.FALSE }, new[] { set("NAND").Includes(none), set("NAND").Includes(one), set("NAND").Includes(both) });
+            Assert.Equal(new[] { MyBool.FALSE, MyBool.TRUE, MyBool.FALSE }, new[] { set("XOR").Includes(none), set("XOR").Includes(one), set("XOR").Includes(both) });
+        }
     }
 }

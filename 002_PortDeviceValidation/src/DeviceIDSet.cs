@@ -178,12 +178,12 @@ namespace PortDeviceValidation {
 
 			switch (this.Combine) {
 				case CombineTypes.AND:
-					if (numTrue == 0) {
+					if (numTrue != this.Devices.Count) {
 						return MyBool.FALSE;
 					}
 					break;
 				case CombineTypes.NAND:
-					if (numTrue != this.Devices.Count) {
+					if (numTrue == this.Devices.Count) {
 						return MyBool.FALSE;
 					}
 					break;
@@ -193,7 +193,7 @@ namespace PortDeviceValidation {
 					}
 					break;
 				case CombineTypes.OR:
-					if (numTrue == this.Devices.Count) {
+					if (numTrue == 0) {
 						return MyBool.FALSE;
 					}
 					break;

@@ -173,16 +173,17 @@ namespace PortDeviceValidation
 
                 foreach (OverrideInfo info in overrideInfo)
                 {
-                    // The SortedList indexer takes a port number, not a position, so this loop
-                    // visits the port keys 0 up to Count-1.
+                    // The SortedList indexer takes a port number, so the loop visits each position
+                    // through its key; port numbers can have gaps.
                     for (nPortIndex = 0; nPortIndex < m_Ports.Count; nPortIndex++ )
                     {
-                        if (info.HandlesLogicForDevice(m_Ports[nPortIndex]))
+                        int nPort = m_Ports.Keys[nPortIndex];
+                        if (info.HandlesLogicForDevice(m_Ports[nPort]))
                         {
                             // Every matching override is applied in turn. When several overrides
                             // handle the same device, each later one wraps the result of the
                             // earlier one.
-                            m_Ports[nPortIndex] = new PortDeviceID(m_Ports[nPortIndex], info.Override_Info);
+                            m_Ports[nPort] = new PortDeviceID(m_Ports[nPort], info.Override_Info);
                         }
                     }
                 }
