@@ -85,7 +85,7 @@ namespace PortDeviceValidation
             // 
             // autoHelp1
             // 
-            this.autoHelp1.RegistryKeyPath = "HKEY_CURRENT_USER\\Software\\Northwind Controls\\RADrvDBMgr\\Paths";
+            this.autoHelp1.RegistryKeyPath = "HKEY_CURRENT_USER\\SOFTWARE\\Fenlevio Automation\\RADrvDBMgr\\Paths";
             this.autoHelp1.RegistryKeyValue = "PrimaryDBPath";
             // 
             // SelectDeviceDialog
