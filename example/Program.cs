@@ -12,7 +12,8 @@ namespace HostExample
     /// A host program in a few lines: starts the component on the sample device tree and calls the
     /// IPortValidation methods named on the command line, in order, each followed by its in-arguments
     /// (@file reads an argument from a file; nParentHwnd is the host window). Prints each call's return
-    /// value and out values, then the host's port list.
+    /// value and out values, then the host's port list. ShowDevicesInGrid PORT shows the devices that
+    /// GetAvailableNewDevices returns for the port in a CategoryTreeGrid.
     /// Usage: HostExample.exe [--tree FILE] Method arg... [Method arg...]...
     /// </summary>
     static class Program
@@ -39,6 +40,12 @@ namespace HostExample
 
             while (next < args.Length)
             {
+                if (args[next] == "ShowDevicesInGrid")
+                {
+                    DeviceGrid.Show(validation, host, int.Parse(args[next + 1]), window);
+                    next += 2;
+                    continue;
+                }
                 MethodInfo method = typeof(IPortValidation).GetMethod(args[next++]);
                 if (method == null)
                 {
