@@ -13,7 +13,7 @@ namespace PortDeviceValidation
     public class DeviceIDRange : IDeviceID_Group
     {
         // Index of each code in m_Min and m_Max, in the order of s_Tags.
-        const int Vendor = 0, Language = 1, Family = 2, Config = 3, Major = 4, Minor = 5, Custom = 6, CustomMajor = 7, CustomMinor = 8, SIDriver = 9;
+        const int Vendor = 0, Language = 1, Family = 2, Config = 3, Major = 4, Minor = 5, Custom = 6, SIDriver = 9;
         static readonly string[] s_Tags = { XmlTextTags.VendorID, XmlTextTags.Language, XmlTextTags.FamilyCode, XmlTextTags.ConfigCode,
             XmlTextTags.MajorRev, XmlTextTags.MinorRev, XmlTextTags.CustomCode, XmlTextTags.CustomMajorRev, XmlTextTags.CustomMinorRev,
             XmlTextTags.SI_DriverCode };
@@ -66,17 +66,26 @@ namespace PortDeviceValidation
         public static explicit operator DeviceIDRange(DeviceIDValue deviceValue)
         {
             DeviceIDRange range = new DeviceIDRange(Nums.Undefined_Any);
-            DeviceID device = deviceValue.Device;
-            Nums[] codes = { device.VenforCode, device.LanguageCode, device.FamilyCode, device.ConfigCode, device.MajorRev,
-                device.MinorRev, device.CustomCode, device.CustomMajorRev, device.CustomMinorRev, deviceValue.SI_DriverCode };
+            Nums[] codes = Codes(deviceValue.Device);
             for (int i = 0; i < codes.Length; i++)
             {
                 range.m_Min[i] = codes[i];
                 range.m_Max[i] = codes[i];
             }
+            range.m_Min[SIDriver] = deviceValue.SI_DriverCode;
+            range.m_Max[SIDriver] = deviceValue.SI_DriverCode;
             range.m_Communication = deviceValue.Communication;
             range.m_IsPeripheral = deviceValue.IsPeripheral;
             return range;
+        }
+
+        /// <summary>
+        /// The codes of a device in the order of s_Tags (all but the driver code).
+        /// </summary>
+        static Nums[] Codes(DeviceID device)
+        {
+            return new Nums[] { device.VenforCode, device.LanguageCode, device.FamilyCode, device.ConfigCode, device.MajorRev,
+                device.MinorRev, device.CustomCode, device.CustomMajorRev, device.CustomMinorRev };
         }
 
         public static DeviceIDRange Create(XmlNode node)
@@ -156,8 +165,7 @@ namespace PortDeviceValidation
         {
             if (deviceID == null)
                 return MyBool.FALSE;
-            Nums[] codes = { deviceID.VenforCode, deviceID.LanguageCode, deviceID.FamilyCode, deviceID.ConfigCode, deviceID.MajorRev,
-                deviceID.MinorRev, deviceID.CustomCode, deviceID.CustomMajorRev, deviceID.CustomMinorRev };
+            Nums[] codes = Codes(deviceID);
             MyBool pass = MyBool.TRUE;
             // The language is not compared, as DeviceID.Includes does not compare it.
             for (int i = 0; i < codes.Length && pass != MyBool.FALSE; i++)
