@@ -98,6 +98,9 @@ namespace PortDeviceValidation.Tests
 
             Assert.Equal(0, validation.GetAvailableNewDevices(host, "", -1, Keypad, "", 0, out devices));
             Assert.Equal("Ethernet Adapter Serial Adapter", Values(devices, "//ReplacementPort/FamilyText"));
+            string keypadInLanguage3 = "<DeviceIdentity><VendorID>1</VendorID><Language>3</Language><FamilyCode>16</FamilyCode></DeviceIdentity>";
+            Assert.Equal(0, validation.GetAvailableNewDevices(host, "", -1, keypadInLanguage3, "", 0, out devices));
+            Assert.Equal("Operator Keypad Ethernet Adapter Serial Adapter", Values(devices, "//ReplacementPort/FamilyText"));
 
             string olderKeypad = "<DeviceIdentity><VendorID>1</VendorID><FamilyCode>16</FamilyCode><MajorRev>1</MajorRev></DeviceIdentity>";
             Assert.Equal(0, validation.GetAvailableNewDevices(host, "", 2, "", olderKeypad, 0, out devices));
@@ -140,6 +143,10 @@ namespace PortDeviceValidation.Tests
             string plan;
             Assert.Equal(0, validation.GetDeleteInfo(host, overrideInfo, 5, out plan));
             Assert.Equal("Plant Network Adapter", Values(plan, "//PrimaryAction/OriginalPort/FamilyText"));
+
+            string nothingToOverride = "<Override><DeviceIdentity><VendorID>1</VendorID><FamilyCode>32</FamilyCode></DeviceIdentity></Override>";
+            Assert.Equal(0, validation.GetDeleteInfo(host, nothingToOverride, 5, out plan));
+            Assert.Equal("Ethernet Adapter", Values(plan, "//PrimaryAction/OriginalPort/FamilyText"));
         }
     }
 }

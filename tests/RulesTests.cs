@@ -72,6 +72,8 @@ namespace PortDeviceValidation.Tests
             Assert.Equal(MyBool.TRUE, range.Includes(Device(0x18, 7, 2)));
             Assert.Equal(MyBool.FALSE, range.Includes(Device(0x21, 7, 2)));
             Assert.Equal(MyBool.FALSE, range.Includes(Device(0x18, 7, 3)));
+            Assert.Equal(MyBool.FALSE, DeviceIDRange.Create(Node("<DeviceIdentity><Language>3</Language></DeviceIdentity>")).Includes(Device(0x18, 7, 2)));
+            Assert.Equal(MyBool.FALSE, DeviceID.Create(Node("<DeviceIdentity><Language>3</Language></DeviceIdentity>")).Includes(Device(0x18, 7, 2)));
 
             DeviceIDValue dsi = new DeviceIDValue(Device(0x18, 7, 2), Communication.DSI, 0, MyBool.TRUE, "x", "", "", "", "", null);
             DeviceIDValue dpi = new DeviceIDValue(Device(0x18, 7, 2), Communication.DPI, 0, MyBool.TRUE, "x", "", "", "", "", null);
@@ -109,6 +111,31 @@ namespace PortDeviceValidation.Tests
             Assert.Equal(MyBool.TRUE, set.Includes(Device(17, 1, 1)));
             Assert.Equal(MyBool.FALSE, set.Includes(Device(20, 1, 1)));
             Assert.Equal(MyBool.FALSE, set.Includes(Device(40, 1, 1)));
+
+            System.Text.StringBuilder text = new System.Text.StringBuilder();
+            using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true }))
+                DeviceIDSet.Create(Node("<Requires Combine='AND'><DeviceIdentity><FamilyCode>16</FamilyCode></DeviceIdentity>" +
+                    "<Exclude><DeviceIdentity><ConfigCode>5</ConfigCode></DeviceIdentity></Exclude></Requires>"), null).ToXml(writer);
+            DeviceIDSet again = DeviceIDSet.Create(Node(text.ToString()), null);
+            Assert.Equal(CombineTypes.AND, again.Combine);
+            Assert.Equal(MyBool.FALSE, again.Includes(Device(16, 5, 1)));
+        }
+
+        [Fact]
+        public void DeviceValuesReadFromXmlFillTheirGaps()
+        {
+            DeviceIDValue noFamilyText = DeviceIDValue.Create(Node("<DeviceIdentityValue><ConfigText>Rev B</ConfigText></DeviceIdentityValue>"));
+            Assert.Equal("Rev B", noFamilyText.Description.Trim());
+
+            OverrideInfo categories = OverrideInfo.Create(Node("<Override ForceOverride='FALSE'><DeviceIdentity><FamilyCode>16</FamilyCode></DeviceIdentity>" +
+                "<Override_PortDeviceIdentityText><Categories><Category>Keypads</Category></Categories></Override_PortDeviceIdentityText></Override>"), null);
+            DeviceIDValue keypad = new DeviceIDValue(Device(16, 0, 1), Communication.DPI, 0, MyBool.TRUE, "Keypad", "", "", "", "", null);
+            Assert.Equal(new[] { "Keypads" }, OverrideInfo.GetOverrideInfo(new[] { categories }, keypad).Categories);
+
+            PortDeviceID twoPorts = PortDeviceID.Create(Node("<PortDeviceIdentity><Port>5</Port><Host_CompatibleDrivers><Host_CompatibleDrivers>" +
+                "<SI_DriverCode>7</SI_DriverCode><AdditionalSlots>1</AdditionalSlots><QuantityLimit>1</QuantityLimit></Host_CompatibleDrivers></Host_CompatibleDrivers>" +
+                "<SI_DriverCode>7</SI_DriverCode><FamilyText>Adapter</FamilyText></PortDeviceIdentity>"));
+            Assert.Equal(new[] { 5, 6 }, twoPorts.AllPortsUsed);
         }
 
         [Fact]

@@ -270,6 +270,7 @@ namespace PortDeviceValidation {
             }
 
             if (m_BaseHelpFileName.ContainsKey(extendee)) {
+                extendee.HelpRequested -= extendee_HelpRequested;
                 extendee.HelpRequested += extendee_HelpRequested;
             } else {
                 extendee.HelpRequested -= extendee_HelpRequested;
@@ -388,8 +389,9 @@ namespace PortDeviceValidation {
         }
 
         /// <summary>
-        /// hlpevent is never read, so RequestHelp can pass null. When GetFile finds no file, the
-        /// request ends here after GetFile has logged the failure.
+        /// hlpevent is never read, so RequestHelp can pass null. Without a base file name up the
+        /// parent chain the request ends at once; when GetFile finds no file, it ends after GetFile
+        /// has logged the failure.
         /// </summary>
         private void extendee_HelpRequested(object sender, HelpEventArgs hlpevent) {
             Control control = sender as Control;
@@ -402,6 +404,9 @@ namespace PortDeviceValidation {
             string baseHelpFileName;
 
             GetValues(control, out baseHelpFileName, out helpString, out helpNav);
+            if (string.IsNullOrEmpty(baseHelpFileName)) {
+                return;
+            }
 
             string fullFile = GetFile(baseHelpFileName);
 

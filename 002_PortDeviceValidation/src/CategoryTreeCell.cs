@@ -113,6 +113,7 @@ namespace PortDeviceValidation {
 
 		// One level's worth of indent
 		m_IndentWidth = CTV.Indent;
+		CTV.Dispose();
 
 		// Root nodes also have a bit of a gap before them
 		m_IndentMargin = m_IndentWidth / 4;

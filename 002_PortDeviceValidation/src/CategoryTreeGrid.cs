@@ -353,6 +353,9 @@ namespace PortDeviceValidation
 				if (c.Value is ICollection)
 				{
 					bool bFirst = true;
+					// An empty collection leaves the row a top-level row, as an empty value does
+					if (((ICollection)c.Value).Count == 0)
+						AddToList (this.Rows[r], categories, uniqueRows, String.Empty, false, columnIndex);
 					foreach (object o in ((ICollection)c.Value))
 					{
 						if (bFirst)

@@ -285,31 +285,37 @@ namespace PortDeviceValidation
 
             CollapsingEventArgs e = new CollapsingEventArgs(this);
             // Handlers can set Cancel on the before event to veto the collapse, and the method
-            // then returns false with no rows changed.
-            CategoryTreeGrid.OnBeforeCollpase(e);
+            // then returns false with no rows changed. As in Expand, a node with no grid hides its
+            // children without events or invalidation.
+            if (CategoryTreeGrid != null)
+                CategoryTreeGrid.OnBeforeCollpase(e);
             if (e.Cancel)
                 return false;
 
             // Layout is suspended so that hiding many rows causes one layout pass; the finally
             // block resumes it even if hiding throws.
-            CategoryTreeGrid.SuspendLayout();
+            if (CategoryTreeGrid != null)
+                CategoryTreeGrid.SuspendLayout();
             try
             {
                 foreach (DataGridViewRow node in Nodes)
                     node.Visible = false;
 
-                CategoryTreeGrid.InvalidateCell(TreeCell);
+                if (CategoryTreeGrid != null)
+                    CategoryTreeGrid.InvalidateCell(TreeCell);
             }
             finally
             {
-                CategoryTreeGrid.ResumeLayout();
+                if (CategoryTreeGrid != null)
+                    CategoryTreeGrid.ResumeLayout();
             }
             // The state is derived from the children's actual visibility rather than assigned, so
             // it matches the rows just hidden.
             UpdateExpandedState();
 
             CollapsedEventArgs collapsedArgs = new CollapsedEventArgs(this);
-            CategoryTreeGrid.OnAfterCollapse(collapsedArgs);
+            if (CategoryTreeGrid != null)
+                CategoryTreeGrid.OnAfterCollapse(collapsedArgs);
             return true;
         }
 
@@ -320,7 +326,7 @@ namespace PortDeviceValidation
             if ((ExpandedState == NodeExpandState.FullyExpanded) || !HasChildren)
                 return false;
 
-            // Unlike Collapse, Expand accepts a node with no grid. Its children are made visible
+            // A node with no grid is accepted, as in Collapse. Its children are made visible
             // without events, invalidation or scrolling.
             if (CategoryTreeGrid != null)
             {
@@ -777,21 +783,21 @@ namespace PortDeviceValidation
 
         /// <summary>
         /// Compares a node's tree cell value, or a plain row's first cell value, as strings without
-        /// regard to case. Example: "alpha" sorts before "Beta".
+        /// regard to case; a value not set yet counts as empty. Example: "alpha" sorts before "Beta".
         /// </summary>
         public int Compare(DataGridViewRow x, DataGridViewRow y)
         {
             string theX = "";
             string theY = "";
             if (x is CategoryTreeNode)
-                theX = (x as CategoryTreeNode).TreeCell.Value.ToString();
+                theX = Convert.ToString((x as CategoryTreeNode).TreeCell.Value);
             else
-                theX = x.Cells[0].Value.ToString();
+                theX = Convert.ToString(x.Cells[0].Value);
 
             if (y is CategoryTreeNode)
-                theY = (y as CategoryTreeNode).TreeCell.Value.ToString();
+                theY = Convert.ToString((y as CategoryTreeNode).TreeCell.Value);
             else
-                theY = y.Cells[0].Value.ToString();
+                theY = Convert.ToString(y.Cells[0].Value);
 
             return comparer.Compare(theX, theY);
         }

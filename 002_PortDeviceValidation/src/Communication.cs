@@ -202,7 +202,7 @@ namespace PortDeviceValidation
                         switch (child.Name)
                         {
                             case "SI_DriverCode":
-                                m_SI_DriverCode = (SI_DriverCode)Nums.GetInteger(child.InnerText);
+                                m_SI_DriverCode = (int)Nums.GetInteger(child.InnerText);
                                 break;
                             case "AdditionalSlots":
                                 m_AdditionalSlots = Nums.GetInteger(child.InnerText);

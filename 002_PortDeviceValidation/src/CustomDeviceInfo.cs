@@ -47,7 +47,10 @@ namespace PortDeviceValidation
             RegistryKey regRootKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Fenlevio Automation\\Common");
             string customdevicepath = null;
             if (regRootKey != null)
+            {
                 customdevicepath = (string)regRootKey.GetValue("Path");
+                regRootKey.Close();
+            }
 
             if (string.IsNullOrEmpty(customdevicepath))
             {

@@ -181,6 +181,7 @@ namespace PortDeviceValidation
                 return MyBool.FALSE;
             }
             MyBool pass = deviceID.VenforCode.IncludedIn(VenforCode);
+            pass = pass && deviceID.LanguageCode.IncludedIn(LanguageCode);
             pass = pass && deviceID.FamilyCode.IncludedIn(FamilyCode);
             pass = pass && deviceID.ConfigCode.IncludedIn(ConfigCode);
             pass = pass && deviceID.MajorRev.IncludedIn(MajorRev);

@@ -167,12 +167,8 @@ namespace PortDeviceValidation
                 return MyBool.FALSE;
             Nums[] codes = Codes(deviceID);
             MyBool pass = MyBool.TRUE;
-            // The language is not compared, as DeviceID.Includes does not compare it.
             for (int i = 0; i < codes.Length && pass != MyBool.FALSE; i++)
-            {
-                if (i != Language)
-                    pass &= InRange(codes[i], m_Min[i], m_Max[i]);
-            }
+                pass &= InRange(codes[i], m_Min[i], m_Max[i]);
             return pass;
         }
 

@@ -159,8 +159,18 @@ namespace PortDeviceValidation {
             if (!string.IsNullOrEmpty(this.Identification)) {
                 writer.WriteAttributeString(XmlTextTags.ID, this.Identification);
             }
+            if (this.Combine != CombineTypes.OR) {
+                writer.WriteAttributeString(XmlTextTags.Combine, this.Combine.ToString());
+            }
             foreach (IDeviceID_Group thisDevice in this.Devices) {
                 thisDevice.ToXml(writer);
+            }
+            if (this.ExcludeDevices.Count > 0) {
+                writer.WriteStartElement(XmlTextTags.Exclude);
+                foreach (IDeviceID_Group excludeDevice in this.ExcludeDevices) {
+                    excludeDevice.ToXml(writer);
+                }
+                writer.WriteEndElement();
             }
             writer.WriteEndElement();
         }

@@ -38,7 +38,7 @@ namespace PortDeviceValidation
                 {
                     return CustomText;
                 }
-                String description = FamilyText;
+                String description = FamilyText ?? String.Empty;
                 if (!String.IsNullOrEmpty(ConfigText) && !description.Contains(ConfigText))
                 {
                     description += " " + ConfigText;

@@ -24,6 +24,7 @@ namespace PortDeviceValidation
 		static Logging()
 		{
 			m_bDebugging = false;
+			CheckDebugging();
 			m_bDebugAssertWillBeShownToUser = false;
 			m_nMaxAsserts = 4;
 			m_bContinueShowingAssertsPostMax = false;

@@ -160,6 +160,10 @@ namespace PortDeviceValidation
         /// </summary>
         public NodeInfo(int nHostSchemaInstance, List<OverrideInfo> overrideInfo)
         {
+            // Counted first: the finalizer gives the count back for every instance, also for one
+            // whose constructor throws.
+            Interlocked.Increment(ref m_NodesUsingSchemaManager);
+
             // Unless overrides are supplied, no database read happens here; the ports load lazily
             // on first use.
             m_HostSchemaInstance = nHostSchemaInstance;
@@ -188,10 +192,6 @@ namespace PortDeviceValidation
                     }
                 }
             } // end if we have override info at all
-
-            // Done last, so an exception thrown during the override load never counts this
-            // instance.
-            Interlocked.Increment(ref m_NodesUsingSchemaManager);
         }
 
         /// <summary>
@@ -204,6 +204,7 @@ namespace PortDeviceValidation
             // nothing is read from the database. The list must contain port 0, or the indexer
             // throws KeyNotFoundException. These nodes share the static schema manager, so callers
             // dispose them.
+            Interlocked.Increment(ref m_NodesUsingSchemaManager);
             m_Ports = ports;
             // Takes the previous host from port 0 of the supplied list. In an edited arrangement
             // that may already be the new host.
@@ -211,8 +212,6 @@ namespace PortDeviceValidation
             m_PortsCollection = new PortsCollection(m_Ports);
 
             m_HostSchemaInstance = nHostSchemaInstance;
-
-            Interlocked.Increment(ref m_NodesUsingSchemaManager);
         }
 
         /// <summary>
@@ -220,6 +219,7 @@ namespace PortDeviceValidation
         /// </summary>
         private NodeInfo(SortedList<int, PortDeviceID> ports, int nHostSchemaInstance, DeviceIDValue previousHost)
         {
+            Interlocked.Increment(ref m_NodesUsingSchemaManager);
             m_Ports = ports;
             // Keeps the caller's host rather than the edited port 0. GetDeleteInfo uses this so
             // that the node still reports the host from before the deletion.
@@ -227,8 +227,6 @@ namespace PortDeviceValidation
             m_PortsCollection = new PortsCollection(m_Ports);
 
             m_HostSchemaInstance = nHostSchemaInstance;
-
-            Interlocked.Increment(ref m_NodesUsingSchemaManager);
         }
 
         /// <summary>
@@ -1354,8 +1352,8 @@ namespace PortDeviceValidation
 
             // see if we have any comps
             PortDeviceID comp = null;
-            // Scans upward. The do-while continues only past null entries, so it stops at the
-            // first non-null neighbour or at the first port number that is missing.
+            // Scans upward. The do-while continues past null entries and empty ports, so it stops at
+            // the first port holding a device or at the first port number that is missing.
             int nCount = port + 1;
             do
             {
@@ -1373,7 +1371,7 @@ namespace PortDeviceValidation
                 }
 
                 nCount++;
-            } while (comp == null);
+            } while (comp == null || comp.DeviceValue == null);
 
             // then down
             nCount = port - 1;
@@ -1394,7 +1392,7 @@ namespace PortDeviceValidation
                 }
 
                 nCount--;
-            } while (comp == null);
+            } while (comp == null || comp.DeviceValue == null);
 
             return MyBool.FALSE;
         }

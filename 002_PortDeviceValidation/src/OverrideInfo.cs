@@ -63,6 +63,11 @@ namespace PortDeviceValidation
                     break;
                 }
             }
+            // An override with nothing to override can't be created
+            if (m_OverrideInfo == null)
+            {
+                throw new XmlException("No Override_PortDeviceIdentityText in the override");
+            }
 
             m_Devices = new ReadOnlyCollection<IDeviceID_Group>(devices);
         }
@@ -274,7 +279,7 @@ namespace PortDeviceValidation
                 {
                     extraText = newID.ExtraText;
                 }
-                if (newID.Categories != null && (forceOverride || (categories.Count == 0)))
+                if (newID.Categories != null && (forceOverride || (categories == null) || (categories.Count == 0)))
                 {
                     categories = newID.Categories;
                 }
