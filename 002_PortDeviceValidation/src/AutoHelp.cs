@@ -414,9 +414,8 @@ namespace PortDeviceValidation {
                 return;
             }
 
-            // A case-sensitive suffix test: only names ending in lowercase chm take the
-            // Help.ShowHelp path.
-            if (fullFile.EndsWith("chm")) {
+            // Names ending in chm, in any case, take the Help.ShowHelp path.
+            if (fullFile.EndsWith("chm", StringComparison.OrdinalIgnoreCase)) {
                 Help.ShowHelp(null, fullFile, helpNav, helpString);
                 return;
             }

@@ -201,7 +201,7 @@ namespace PortDeviceValidation
             XmlAttribute attr = node.Attributes["ID"];
             if (attr == null)
             {
-                return node.InnerXml;
+                return node.InnerText;
             }
 
             string desc;

@@ -92,9 +92,11 @@ namespace PortDeviceValidation
 				xLoggingMessage.AppendLine("---------------------------------");
 
 				DateTime xTime = DateTime.Now;
-				xLoggingMessage.AppendLine("Logging event at: " + xTime.ToString("yyyy/MM/dd - h:mm:ss.fff") );
+				xLoggingMessage.AppendLine("Logging event at: " + xTime.ToString("yyyy/MM/dd - HH:mm:ss.fff") );
 
 				StackFrame xCurrentFrame = new StackFrame(1,true);
+				if( xCurrentFrame.GetMethod().DeclaringType == typeof(Logging) )
+					xCurrentFrame = new StackFrame(2,true);
 				MethodBase xCurrentMethod = xCurrentFrame.GetMethod();
 
 				string xParameter = "";

@@ -115,7 +115,15 @@ namespace PortDeviceValidation
         {
             NodeInfo HostDeviceInfo = new NodeInfo(nHostSchemaInstance, new List<OverrideInfo>());
 
-            PortDeviceID port = HostDeviceInfo.Ports[nPort];
+            PortDeviceID port;
+            try
+            {
+                port = HostDeviceInfo.Ports[nPort];
+            }
+            finally
+            {
+                HostDeviceInfo.Dispose();
+            }
             if (port.PortCanHoldDevice(port.DeviceValue) == MyBool.FALSE)
                 return false;
             
@@ -585,6 +593,7 @@ namespace PortDeviceValidation
                     Logging.WriteLogEvent("revision isn't filled", LogEventPriority.high, LogEventTypes.DebugAssert | LogEventTypes.LogStackTrace);
                 }
             }
+            dialog.Dispose();
 
             return addedDevice;
         }
@@ -933,7 +942,14 @@ namespace PortDeviceValidation
         {
             NodeInfo Node = new NodeInfo(nHostSchemaInstance, overrideInfo);
 
-            Node.GetDeleteInfo(nDeletePort, out deleteResult);
+            try
+            {
+                Node.GetDeleteInfo(nDeletePort, out deleteResult);
+            }
+            finally
+            {
+                Node.Dispose();
+            }
 
             return deleteResult != null;
         }
@@ -951,6 +967,7 @@ namespace PortDeviceValidation
             if (!VerifyWantToDisplace(deleteResult, VerificationOptions.None, ownerWindow))
             {
                 deleteResult = null;
+                Node.Dispose();
                 return true;
             }
 
@@ -958,9 +975,15 @@ namespace PortDeviceValidation
             int newInstance;
             // The new schema instance from PerformDisplace is discarded; only the success flag is
             // returned.
-            bool deleted = Node.PerformDisplace(deleteResult, out newInstance);
-
-            Node.Dispose();
+            bool deleted;
+            try
+            {
+                deleted = Node.PerformDisplace(deleteResult, out newInstance);
+            }
+            finally
+            {
+                Node.Dispose();
+            }
 
             return deleted;
         }
