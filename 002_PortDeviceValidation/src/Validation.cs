@@ -962,30 +962,29 @@ namespace PortDeviceValidation
         public bool DeletePort(int nHostSchemaInstance, List<OverrideInfo> overrideInfo, int nDeletePort, IWin32Window ownerWindow, out DisplacePortText deleteResult)
         {
             NodeInfo Node = new NodeInfo(nHostSchemaInstance, overrideInfo);
-            Node.GetDeleteInfo(nDeletePort, out deleteResult);
-
-            if (!VerifyWantToDisplace(deleteResult, VerificationOptions.None, ownerWindow))
-            {
-                deleteResult = null;
-                Node.Dispose();
-                return true;
-            }
-
-            //create new data
-            int newInstance;
-            // The new schema instance from PerformDisplace is discarded; only the success flag is
-            // returned.
-            bool deleted;
+            // The try/finally disposes the NodeInfo on every exit, the declined prompt included.
             try
             {
-                deleted = Node.PerformDisplace(deleteResult, out newInstance);
+                Node.GetDeleteInfo(nDeletePort, out deleteResult);
+
+                if (!VerifyWantToDisplace(deleteResult, VerificationOptions.None, ownerWindow))
+                {
+                    deleteResult = null;
+                    return true;
+                }
+
+                //create new data
+                int newInstance;
+                // The new schema instance from PerformDisplace is discarded; only the success flag
+                // is returned.
+                bool deleted = Node.PerformDisplace(deleteResult, out newInstance);
+
+                return deleted;
             }
             finally
             {
                 Node.Dispose();
             }
-
-            return deleted;
         }
 
         #endregion
