@@ -5,7 +5,7 @@ namespace Interop.TorbeRel
     using System.Runtime.InteropServices;
     using System.Security;
 
-    [ComImport, Guid("60BA09BD-B8AF-11D3-9495-0060B0F8E92E"), TypeLibType((short) 0x1040), SuppressUnmanagedCodeSecurity]
+    [ComImport, Guid("60BA09BD-B8AF-11D3-9495-0060B0F8E92E"), TypeLibType(0x1040), SuppressUnmanagedCodeSecurity]
     public interface IObreVanDBMgrCPC
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -13,7 +13,7 @@ namespace Interop.TorbeRel
         void UpdateClient(int nEventCode, int nSchemaInstanceNumber, int nMsgID, [In, MarshalAs(UnmanagedType.Struct)] object variantUpdateRate, [In, MarshalAs(UnmanagedType.Struct)] object variantParamNo, [In, MarshalAs(UnmanagedType.Struct)] object variantParamRaw, [In, MarshalAs(UnmanagedType.Struct)] object variantParamLink, [In, MarshalAs(UnmanagedType.Struct)] object variantParamEngAndRawText);
     }
 
-    [ComImport, SuppressUnmanagedCodeSecurity, TypeLibType((short) 0x1000), Guid("60BA09C0-B8AF-11D3-9495-0060B0F8E92E"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [ComImport, SuppressUnmanagedCodeSecurity, TypeLibType(0x1000), Guid("60BA09C0-B8AF-11D3-9495-0060B0F8E92E"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IObreVanDBMgrDataCallBackEvents
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -24,7 +24,7 @@ namespace Interop.TorbeRel
     [ComVisible(false)]
     public delegate void IObreVanDBMgrDataCallBackEvents_OnUpdateChangeEventHandler(int nEventCode, int nSchemaInstanceNumber, int nMsgID, [In, MarshalAs(UnmanagedType.Struct)] object variantUpdateRate, [In, MarshalAs(UnmanagedType.Struct)] object variantParamNo, [In, MarshalAs(UnmanagedType.Struct)] object variantParamRaw, [In, MarshalAs(UnmanagedType.Struct)] object variantParamLink, [In, MarshalAs(UnmanagedType.Struct)] object variantParamEng);
 
-    [ComImport, TypeLibType((short) 0x1040), SuppressUnmanagedCodeSecurity, Guid("60BA09C8-B8AF-11D3-9495-0060B0F8E92E")]
+    [ComImport, TypeLibType(0x1040), SuppressUnmanagedCodeSecurity, Guid("60BA09C8-B8AF-11D3-9495-0060B0F8E92E")]
     public interface IObreVanDataAcquisition
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
@@ -73,7 +73,7 @@ namespace Interop.TorbeRel
         void GetGenericData([In] int nSchemaInstanceNumber, [In] int nType, [MarshalAs(UnmanagedType.BStr)] out string pbstrData, out int pnData, out int pnStatus);
     }
 
-    [ComImport, Guid("60BA09D0-B8AF-11D3-9495-0060B0F8E92E"), TypeLibType((short) 0x1040), SuppressUnmanagedCodeSecurity]
+    [ComImport, Guid("60BA09D0-B8AF-11D3-9495-0060B0F8E92E"), TypeLibType(0x1040), SuppressUnmanagedCodeSecurity]
     public interface IObreVanDiagnosticItem
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]

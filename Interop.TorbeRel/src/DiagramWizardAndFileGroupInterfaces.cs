@@ -5,7 +5,7 @@ namespace Interop.TorbeRel
     using System.Runtime.InteropServices;
     using System.Security;
 
-    [SuppressUnmanagedCodeSecurity, Guid("60BA09DB-B8AF-11D3-9495-0060B0F8E92E"), TypeLibType((short) 0x10c0), ComImport]
+    [SuppressUnmanagedCodeSecurity, Guid("60BA09DB-B8AF-11D3-9495-0060B0F8E92E"), TypeLibType(0x10c0), ComImport]
     public interface IObreVanDiagramWizardWrapper
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
@@ -28,7 +28,7 @@ namespace Interop.TorbeRel
         void SetTitleSuffix([In, MarshalAs(UnmanagedType.BStr)] string bstrTitleSuffix);
     }
 
-    [SuppressUnmanagedCodeSecurity, Guid("60BA09C2-B8AF-11D3-9495-0060B0F8E92E"), TypeLibType((short) 0x1040), ComImport]
+    [SuppressUnmanagedCodeSecurity, Guid("60BA09C2-B8AF-11D3-9495-0060B0F8E92E"), TypeLibType(0x1040), ComImport]
     public interface IObreVanFileGroup
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]

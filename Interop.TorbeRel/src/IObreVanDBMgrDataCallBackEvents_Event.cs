@@ -2,7 +2,7 @@ namespace Interop.TorbeRel
 {
     using System.Runtime.InteropServices;
 
-    [ComEventInterface(typeof(IObreVanDBMgrDataCallBackEvents), typeof(IObreVanDBMgrDataCallBackEvents_EventProvider)), TypeLibType((short) 0x10), ComVisible(false)]
+    [ComEventInterface(typeof(IObreVanDBMgrDataCallBackEvents), typeof(IObreVanDBMgrDataCallBackEvents_EventProvider)), TypeLibType(0x10), ComVisible(false)]
     public interface IObreVanDBMgrDataCallBackEvents_Event
     {
         event IObreVanDBMgrDataCallBackEvents_OnUpdateChangeEventHandler OnUpdateChange;

@@ -5,7 +5,7 @@ namespace Interop.TorbeRel
     using System.Runtime.InteropServices;
     using System.Security;
 
-    [SuppressUnmanagedCodeSecurity, Guid("60BA09C4-B8AF-11D3-9495-0060B0F8E92E"), TypeLibType((short) 0x1040), ComImport]
+    [SuppressUnmanagedCodeSecurity, Guid("60BA09C4-B8AF-11D3-9495-0060B0F8E92E"), TypeLibType(0x1040), ComImport]
     public interface IObreVanFileOperations
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

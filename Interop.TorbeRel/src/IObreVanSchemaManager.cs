@@ -5,7 +5,7 @@ namespace Interop.TorbeRel
     using System.Runtime.InteropServices;
     using System.Security;
 
-    [ComImport, Guid("60BA09B9-B8AF-11D3-9495-0060B0F8E92E"), TypeLibType((short) 0x1040), SuppressUnmanagedCodeSecurity]
+    [ComImport, Guid("60BA09B9-B8AF-11D3-9495-0060B0F8E92E"), TypeLibType(0x1040), SuppressUnmanagedCodeSecurity]
     public interface IObreVanSchemaManager
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]

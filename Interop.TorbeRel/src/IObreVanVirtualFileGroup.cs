@@ -5,7 +5,7 @@ namespace Interop.TorbeRel {
     using System;
 
 
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(4288)]
     [Guid("60BA09D9-B8AF-11D3-9495-0060B0F8E92E")]
     [ComImport()]
     [SuppressUnmanagedCodeSecurity()]

@@ -12,7 +12,7 @@ namespace Interop.TorbeRel
 {
 	[
 		ComImport,
-		TypeLibType((short) 0x2),
+		TypeLibType(0x2),
 		ClassInterface(ClassInterfaceType.None),
 		SuppressUnmanagedCodeSecurity,
 		Guid("60BA09B6-B8AF-11D3-9495-0060B0F8E92E")

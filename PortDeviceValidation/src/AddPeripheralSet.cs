@@ -196,7 +196,7 @@ namespace PortDeviceValidation
             int countOfMe = 0;
             foreach (PortDeviceID obj in AllDevices.Ports)
             {
-                if ((Nums)AllDevices.PortHasDevice((int)obj.Port) != (Nums)MyBool.TRUE)
+                if (AllDevices.PortHasDevice((int)obj.Port) != MyBool.TRUE)
                 {
                     continue;
                 }
@@ -229,14 +229,14 @@ namespace PortDeviceValidation
             List<DeviceID> currentDeviceList = new List<DeviceID>();
             foreach (PortDeviceID obj in AllDevices.Ports)
             {
-                if ((Nums)AllDevices.PortHasDevice((int)obj.Port) == (Nums)MyBool.TRUE)
+                if (AllDevices.PortHasDevice((int)obj.Port) == MyBool.TRUE)
                 {
                     currentDeviceList.Add(obj.DeviceValue.Device);
                 }
             }
             foreach (DeviceIDSet reqSet in Requires)
             {
-                if ((Nums)reqSet.Includes(currentDeviceList) == (Nums)MyBool.FALSE)
+                if (reqSet.Includes(currentDeviceList) == MyBool.FALSE)
                 {
                     return false;
                 }
@@ -289,7 +289,7 @@ namespace PortDeviceValidation
                 return;
             }
 
-            if ((Nums)AllDevices.PortHasDevice(index_port) == (Nums)MyBool.FALSE)
+            if (AllDevices.PortHasDevice(index_port) == MyBool.FALSE)
             {
                 //don't have anything for this port, so it is where we should replace our 'replacement port'
                 portsNeedingDevice.AddLast(AllDevices.Ports[index_port]);
@@ -305,8 +305,8 @@ namespace PortDeviceValidation
                                                          new PortDeviceID(portsNeedingDevice.First.Value.Port,
                                                                   oldDevice.DeviceValue,
                                                                   portsNeedingDevice.First.Value.HostCommunication,
-                                                                  (Nums)portsNeedingDevice.First.Value.HostVendorCode,
-                                                                  (Nums)portsNeedingDevice.First.Value.HostLanguage,
+                                                                  portsNeedingDevice.First.Value.HostVendorCode,
+                                                                  portsNeedingDevice.First.Value.HostLanguage,
                                                                   portsNeedingDevice.First.Value.SupportsCompatibleDrivers,
                                                                   portsNeedingDevice.First.Value.HostCompatibleDrivers)));
 
@@ -333,7 +333,7 @@ namespace PortDeviceValidation
                         continue;
                     }
 
-                    if ((Nums)AllDevices.PortHasDevice(PortRestrictions[offs]) == (Nums)MyBool.FALSE)
+                    if (AllDevices.PortHasDevice(PortRestrictions[offs]) == MyBool.FALSE)
                     {
                         notExpectMore = true;
                         continue;
@@ -361,7 +361,7 @@ namespace PortDeviceValidation
                         continue;
                     }
 
-                    if ((Nums)AllDevices.PortHasDevice(PortRestrictions[offs]) == (Nums)MyBool.FALSE)
+                    if (AllDevices.PortHasDevice(PortRestrictions[offs]) == MyBool.FALSE)
                     {
                         notExpectMore = true;
                         continue;

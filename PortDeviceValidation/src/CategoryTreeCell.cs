@@ -289,11 +289,11 @@ namespace PortDeviceValidation {
                 graphics.DrawRectangle(SystemPens.ControlDark, rootMiniBox);
                 // The minus bar runs from a quarter to three quarters of the box width, at half
                 // its height.
-                graphics.DrawLine(SystemPens.WindowText, rootMiniBox.X + ((int)(rootMiniBox.Width / 4)), rootMiniBox.Y + (rootMiniBox.Height / 2), (int)Math.Ceiling(rootMiniBox.X + rootMiniBox.Width * 3.0 / 4.0), rootMiniBox.Y + (rootMiniBox.Height / 2));
+                graphics.DrawLine(SystemPens.WindowText, rootMiniBox.X + rootMiniBox.Width / 4, rootMiniBox.Y + (rootMiniBox.Height / 2), (int)Math.Ceiling(rootMiniBox.X + rootMiniBox.Width * 3.0 / 4.0), rootMiniBox.Y + (rootMiniBox.Height / 2));
 
                 // If the node is closed then draw a vertical line to make the pattern into a +
                 if (node.ExpandedState != NodeExpandState.FullyExpanded) {
-                    graphics.DrawLine(SystemPens.WindowText, rootMiniBox.X + (int)(rootMiniBox.Width / 2), rootMiniBox.Y + (int)(rootMiniBox.Height / 4), rootMiniBox.X + (int)(rootMiniBox.Width / 2), (int)Math.Ceiling(rootMiniBox.Y + rootMiniBox.Height * 3.0 / 4.0));
+                    graphics.DrawLine(SystemPens.WindowText, rootMiniBox.X + rootMiniBox.Width / 2, rootMiniBox.Y + rootMiniBox.Height / 4, rootMiniBox.X + rootMiniBox.Width / 2, (int)Math.Ceiling(rootMiniBox.Y + rootMiniBox.Height * 3.0 / 4.0));
                 }
             }
         }

@@ -282,7 +282,7 @@ namespace PortDeviceValidation
                 {
                     return -1;
                 }
-                if( m_Validation.AddNewDevice(nHostSchemaInstance, (List<OverrideInfo>)null, new WindowWrapper(nParentHwnd), newDevice))
+                if( m_Validation.AddNewDevice(nHostSchemaInstance, null, new WindowWrapper(nParentHwnd), newDevice))
                 {
                     return 0;
                 }

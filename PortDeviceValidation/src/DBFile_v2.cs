@@ -40,7 +40,7 @@ namespace PortDeviceValidation
             deviceInfo = new List<PortDeviceID>();
             int xBrand_Min = (int)deviceIDRange.VendorCode_Min;
             int xBrand_Max = (int)deviceIDRange.VendorCode_Max;
-            if ((xBrand_Min == (int)Nums.Undefined_Any) || (xBrand_Max == (int)Nums.Undefined_Any))
+            if ((xBrand_Min == Nums.Undefined_Any) || (xBrand_Max == Nums.Undefined_Any))
             {
                 xBrand_Min = (int)Brands.Min;
                 xBrand_Max = (int)Brands.Max;
@@ -51,7 +51,7 @@ namespace PortDeviceValidation
             {
                 for (int xBrand = xBrand_Min; xBrand <= xBrand_Max; xBrand <<= 1)
                 {
-                    if (Directory.Exists(GetPath(xBrand, (int)Nums.Undefined_Any, (int)Nums.Undefined_Any, (int)Nums.Undefined_Any, null)))
+                    if (Directory.Exists(GetPath(xBrand, Nums.Undefined_Any, Nums.Undefined_Any, Nums.Undefined_Any, null)))
                     {
                         GetDeviceInfo(deviceIDRange, topEvaluateDevice, hostDevice, xBrand, ref deviceInfo);
                     }
@@ -74,13 +74,13 @@ namespace PortDeviceValidation
         {
             int xLanguage_Min = (int)deviceIDRange.LanguageCode_Min;
             int xLanguage_Max = (int)deviceIDRange.LanguageCode_Max;
-            if ((xLanguage_Min == (int)Nums.Undefined_Any) || (xLanguage_Max == (int)Nums.Undefined_Any))
+            if ((xLanguage_Min == Nums.Undefined_Any) || (xLanguage_Max == Nums.Undefined_Any))
             {
                 xLanguage_Min = (int)DPI_Languages.Min;
                 xLanguage_Max = (int)DPI_Languages.Max;
             }
 
-            if ((hostDevice != null) && (hostDevice.LanguageCode != (int)Nums.Undefined_Any) && (hostDevice.LanguageCode != (int)Nums.DoNotCheck_None))
+            if ((hostDevice != null) && (hostDevice.LanguageCode != Nums.Undefined_Any) && (hostDevice.LanguageCode != Nums.DoNotCheck_None))
             {
                 xLanguage_Min = (int)hostDevice.LanguageCode;
                 xLanguage_Max = (int)hostDevice.LanguageCode;
@@ -88,7 +88,7 @@ namespace PortDeviceValidation
 
             for (int xLanguage = xLanguage_Min; xLanguage <= xLanguage_Max; xLanguage++)
             {
-                if (Directory.Exists(GetPath(brand, xLanguage, (int)Nums.Undefined_Any, (int)Nums.Undefined_Any, null)))
+                if (Directory.Exists(GetPath(brand, xLanguage, Nums.Undefined_Any, Nums.Undefined_Any, null)))
                 {
                     GetDeviceInfo(deviceIDRange, topEvaluateDevice, brand, xLanguage, hostDevice, ref deviceInfo);
                 }
@@ -97,20 +97,20 @@ namespace PortDeviceValidation
 
         private void GetDeviceInfo(DeviceIDRange deviceIDRange, IDeviceID_Group topEvaluateDevice, int brand, int language,  DeviceID hostDevice, ref List<PortDeviceID> deviceInfo)
         {
-            string[] xFamilyDirectories = Directory.GetDirectories(GetPath(brand, language, (int)Nums.Undefined_Any, (int)Nums.Undefined_Any, null));
+            string[] xFamilyDirectories = Directory.GetDirectories(GetPath(brand, language, Nums.Undefined_Any, Nums.Undefined_Any, null));
 
             int xFamily_Min = (int)deviceIDRange.FamilyCode_Min;
             int xFamily_Max = (int)deviceIDRange.FamilyCode_Max;
             int xCustom_Min = (int)deviceIDRange.CustomCode_Min;
             int xCustom_Max = (int)deviceIDRange.CustomCode_Max;
 
-            if ((xFamily_Min == (int)Nums.Undefined_Any) || (xFamily_Max == (int)Nums.Undefined_Any))
+            if ((xFamily_Min == Nums.Undefined_Any) || (xFamily_Max == Nums.Undefined_Any))
             {
                 xFamily_Min = int.MinValue;
                 xFamily_Max = int.MaxValue;
             }
 
-            if ((xCustom_Min == (int)Nums.Undefined_Any) || (xCustom_Max == (int)Nums.Undefined_Any))
+            if ((xCustom_Min == Nums.Undefined_Any) || (xCustom_Max == Nums.Undefined_Any))
             {
                 xCustom_Min = int.MinValue;
                 xCustom_Max = int.MaxValue;
@@ -130,7 +130,7 @@ namespace PortDeviceValidation
                     if (xMatch.Success && xMatch.Value == xDirName
                         && int.TryParse(xDirName.Substring(2, 4), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out xFamily) && xFamily >= xFamily_Min && xFamily <= xFamily_Max
                         && int.TryParse(xDirName.Substring(6, 4), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out xCustom) && xCustom >= xCustom_Min && xCustom <= xCustom_Max
-                        && (topEvaluateDevice.Includes(new DeviceID(brand, language, xFamily, (int)Nums.DoNotCheck_None, (int)Nums.DoNotCheck_None, (int)Nums.DoNotCheck_None, xCustom, (int)Nums.DoNotCheck_None, (int)Nums.DoNotCheck_None)) != (int)MyBool.FALSE)
+                        && (topEvaluateDevice.Includes(new DeviceID(brand, language, xFamily, Nums.DoNotCheck_None, Nums.DoNotCheck_None, Nums.DoNotCheck_None, xCustom, Nums.DoNotCheck_None, Nums.DoNotCheck_None)) != (int)MyBool.FALSE)
                         )
                         GetDeviceInfo(deviceIDRange, topEvaluateDevice, brand, language, xFamily, xCustom, hostDevice, ref deviceInfo);
                 }
@@ -140,10 +140,10 @@ namespace PortDeviceValidation
 
         private void GetDeviceInfo(DeviceIDRange deviceIDRange, IDeviceID_Group topEvaluateDevice, int brand, int language, int family, int custom, DeviceID hostDeviceID, ref List<PortDeviceID> deviceInfo)
         {
-            bool xClearConfigText = ((deviceIDRange.ConfigCode_Min == (int)Nums.Undefined_Any) || (deviceIDRange.ConfigCode_Max == (int)Nums.Undefined_Any));
+            bool xClearConfigText = ((deviceIDRange.ConfigCode_Min == Nums.Undefined_Any) || (deviceIDRange.ConfigCode_Max == Nums.Undefined_Any));
             string xPattern = "FW??????????.ddb";
-            int xMajorRev = (int)Nums.Undefined_Any;
-            int xMinorRev = (int)Nums.Undefined_Any;
+            int xMajorRev = Nums.Undefined_Any;
+            int xMinorRev = Nums.Undefined_Any;
             int xConfigCode = 0;
             string xString;
             int xMajorRev_Min = (int)deviceIDRange.MajorRev_Min;
@@ -155,19 +155,19 @@ namespace PortDeviceValidation
 
             bool xAllSiblings = false;
 
-            if ((xMajorRev_Min == (int)Nums.Undefined_Any) || (xMajorRev_Max == (int)Nums.Undefined_Any))
+            if ((xMajorRev_Min == Nums.Undefined_Any) || (xMajorRev_Max == Nums.Undefined_Any))
             {
                 xMajorRev_Min = int.MinValue;
                 xMajorRev_Max = int.MaxValue;
             }
 
-            if ((xMinorRev_Min == (int)Nums.Undefined_Any) || (xMinorRev_Max == (int)Nums.Undefined_Any))
+            if ((xMinorRev_Min == Nums.Undefined_Any) || (xMinorRev_Max == Nums.Undefined_Any))
             {
                 xMinorRev_Min = int.MinValue;
                 xMinorRev_Max = int.MaxValue;
             }
 
-            if ((xConfigCode_Min == (int)Nums.Undefined_Any) || (xConfigCode_Max == (int)Nums.Undefined_Any))
+            if ((xConfigCode_Min == Nums.Undefined_Any) || (xConfigCode_Max == Nums.Undefined_Any))
             {
                 xAllSiblings = true;
                 xConfigCode_Min = int.MinValue;
@@ -204,7 +204,7 @@ namespace PortDeviceValidation
                         && int.TryParse(xString.Substring(5, 3), NumberStyles.Integer, CultureInfo.InvariantCulture, out xMinorRev) && xMinorRev >= xMinorRev_Min && xMinorRev <= xMinorRev_Max
                         && int.TryParse(xString.Substring(8, 4), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out xConfigCode) && xConfigCode >= xConfigCode_Min && xConfigCode <= xConfigCode_Max)
                     {
-                        xID_OuterLoop = new DeviceID(brand, language, family, xConfigCode, xMajorRev, xMinorRev, custom, (int)Nums.DoNotCheck_None, (int)Nums.DoNotCheck_None);
+                        xID_OuterLoop = new DeviceID(brand, language, family, xConfigCode, xMajorRev, xMinorRev, custom, Nums.DoNotCheck_None, Nums.DoNotCheck_None);
                         if ((topEvaluateDevice != null) && (topEvaluateDevice.Includes(xID_OuterLoop) == (int)MyBool.FALSE))
                             continue;
 

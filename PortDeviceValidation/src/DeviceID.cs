@@ -201,39 +201,39 @@ namespace PortDeviceValidation
 
         public virtual void WriteInnerXml(XmlWriter writer)
         {
-            if ((Nums)VenforCode != Nums.Undefined_Any && (Nums)VenforCode != Nums.DoNotCheck_None)
+            if (VenforCode != Nums.Undefined_Any && VenforCode != Nums.DoNotCheck_None)
             {
                 writer.WriteElementString("VendorID", VenforCode.ToString());
             }
-            if ((Nums)LanguageCode != Nums.Undefined_Any && (Nums)LanguageCode != Nums.DoNotCheck_None)
+            if (LanguageCode != Nums.Undefined_Any && LanguageCode != Nums.DoNotCheck_None)
             {
                 writer.WriteElementString("Language", LanguageCode.ToString());
             }
-            if ((Nums)FamilyCode != Nums.Undefined_Any && (Nums)FamilyCode != Nums.DoNotCheck_None)
+            if (FamilyCode != Nums.Undefined_Any && FamilyCode != Nums.DoNotCheck_None)
             {
                 writer.WriteElementString("FamilyCode", FamilyCode.ToString());
             }
-            if ((Nums)ConfigCode != Nums.Undefined_Any && (Nums)ConfigCode != Nums.DoNotCheck_None)
+            if (ConfigCode != Nums.Undefined_Any && ConfigCode != Nums.DoNotCheck_None)
             {
                 writer.WriteElementString("ConfigCode", ConfigCode.ToString());
             }
-            if ((Nums)MajorRev != Nums.Undefined_Any && (Nums)MajorRev != Nums.DoNotCheck_None)
+            if (MajorRev != Nums.Undefined_Any && MajorRev != Nums.DoNotCheck_None)
             {
                 writer.WriteElementString("MajorRev", MajorRev.ToString());
             }
-            if ((Nums)MinorRev != Nums.Undefined_Any && (Nums)MinorRev != Nums.DoNotCheck_None)
+            if (MinorRev != Nums.Undefined_Any && MinorRev != Nums.DoNotCheck_None)
             {
                 writer.WriteElementString("MinorRev", MinorRev.ToString());
             }
-            if ((Nums)CustomCode != Nums.Undefined_Any && (Nums)CustomCode != Nums.DoNotCheck_None)
+            if (CustomCode != Nums.Undefined_Any && CustomCode != Nums.DoNotCheck_None)
             {
                 writer.WriteElementString("CustomCode", CustomCode.ToString());
             }
-            if ((Nums)CustomMajorRev != Nums.Undefined_Any && (Nums)CustomMajorRev != Nums.DoNotCheck_None)
+            if (CustomMajorRev != Nums.Undefined_Any && CustomMajorRev != Nums.DoNotCheck_None)
             {
                 writer.WriteElementString("CustomMajorRev", CustomMajorRev.ToString());
             }
-            if ((Nums)CustomMinorRev != Nums.Undefined_Any && (Nums)CustomMinorRev != Nums.DoNotCheck_None)
+            if (CustomMinorRev != Nums.Undefined_Any && CustomMinorRev != Nums.DoNotCheck_None)
             {
                 writer.WriteElementString("CustomMinorRev", CustomMinorRev.ToString());
             }

@@ -155,9 +155,9 @@ namespace PortDeviceValidation
             MyBool pass = Includes(deviceValue.Device);
             if (pass == MyBool.FALSE)
                 return pass;
-            pass = pass && (deviceValue.Communication.IncludedIn((Nums)m_Communication) &&
+            pass = pass && (deviceValue.Communication.IncludedIn(m_Communication) &&
                 InRange(deviceValue.SI_DriverCode, m_Min[SIDriver], m_Max[SIDriver]) &&
-                deviceValue.IsPeripheral.IncludedIn((Nums)m_IsPeripheral));
+                deviceValue.IsPeripheral.IncludedIn(m_IsPeripheral));
             return pass;
         }
 

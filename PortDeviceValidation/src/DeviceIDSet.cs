@@ -177,7 +177,7 @@ namespace PortDeviceValidation {
         public MyBool Includes(IList<DeviceID> devieIDs) {
 			int numTrue = 0;
 			foreach (DeviceID id in devieIDs) {
-				if ((Nums)(this.Includes(id)) == (Nums)MyBool.TRUE) {
+				if (this.Includes(id) == MyBool.TRUE) {
 					numTrue++;
 					if (numTrue == 2 && (this.Combine == CombineTypes.OR || 
 						this.Combine == CombineTypes.NOR || this.Combine == CombineTypes.XOR)) {
@@ -223,16 +223,16 @@ namespace PortDeviceValidation {
 
 			foreach (IDeviceID_Group id in this.Devices) {
 				retVal |= id.Includes(deviceValue);
-				if ((Nums)retVal == (Nums)MyBool.TRUE) {
+				if (retVal == MyBool.TRUE) {
 					break;
 				}
 			}
-			if ((Nums)retVal == (Nums)MyBool.FALSE) {
+			if (retVal == MyBool.FALSE) {
 				//if we don't qualify anyway, we don't care about the excludes
 				return MyBool.FALSE;
 			} else {
 				foreach (IDeviceID_Group id in this.ExcludeDevices) {
-					if ((Nums)(id.Includes(deviceValue)) == (Nums)MyBool.TRUE) {
+					if (id.Includes(deviceValue) == MyBool.TRUE) {
 						//All the excludes must be rock solid false to qualify.
 						return MyBool.FALSE;
 					}
@@ -245,16 +245,16 @@ namespace PortDeviceValidation {
 
 			foreach (IDeviceID_Group id in this.Devices) {
 				retVal |= id.Includes(deviceID);
-				if ((Nums)retVal == (Nums)MyBool.TRUE) {
+				if (retVal == MyBool.TRUE) {
 					break;
 				}
 			}
-			if ((Nums)retVal == (Nums)MyBool.FALSE) {
+			if (retVal == MyBool.FALSE) {
 				//if we don't qualify anyway, we don't care about the excludes
 				return MyBool.FALSE;
 			} else {
 				foreach (IDeviceID_Group id in this.ExcludeDevices) {
-					if ((Nums)(id.Includes(deviceID)) == (Nums)MyBool.TRUE) {
+					if (id.Includes(deviceID) == MyBool.TRUE) {
 						//All the excludes must be rock solid false to qualify.
 						return MyBool.FALSE;
 					}

@@ -32,8 +32,8 @@ namespace PortDeviceValidation
         {
             get
             {
-                if ((Nums)Device.CustomCode != (Nums)(-1) &&
-                    (Nums)Device.CustomCode != (Nums)0 &&
+                if (Device.CustomCode != (Nums)(-1) &&
+                    Device.CustomCode != (Nums)0 &&
                     (MyBool)!String.IsNullOrEmpty(CustomText))
                 {
                     return CustomText;
@@ -68,15 +68,15 @@ namespace PortDeviceValidation
             m_Categories = deviceValue.Categories;
 
             m_Device = new DeviceID(Device, overrideInfo.Device);
-            if ((Nums)overrideInfo.Communication != Nums.Unspecified_DoNotOverride)
+            if (overrideInfo.Communication != Nums.Unspecified_DoNotOverride)
             {
                 m_Communication = overrideInfo.Communication;
             }
-            if ((Nums)overrideInfo.SI_DriverCode != Nums.Unspecified_DoNotOverride)
+            if (overrideInfo.SI_DriverCode != Nums.Unspecified_DoNotOverride)
             {
                 m_SI_DriverCode = overrideInfo.SI_DriverCode;
             }
-            if ((Nums)overrideInfo.IsPeripheral != Nums.Unspecified_DoNotOverride)
+            if (overrideInfo.IsPeripheral != Nums.Unspecified_DoNotOverride)
             {
                 m_IsPeripheral = overrideInfo.IsPeripheral;
             }
@@ -246,13 +246,13 @@ namespace PortDeviceValidation
                 return MyBool.FALSE;
             }
             MyBool pass = Includes(deviceValue.Device);
-            if ((Nums)pass == (Nums)MyBool.FALSE)
+            if (pass == MyBool.FALSE)
             {
                 return pass;
             }
-            pass = pass && (deviceValue.Communication.IncludedIn((Nums)Communication) &&
-                ((Nums)deviceValue.SI_DriverCode).IncludedIn((Nums)SI_DriverCode) &&
-                deviceValue.IsPeripheral.IncludedIn((Nums)IsPeripheral));
+            pass = pass && (deviceValue.Communication.IncludedIn(Communication) &&
+                deviceValue.SI_DriverCode.IncludedIn(SI_DriverCode) &&
+                deviceValue.IsPeripheral.IncludedIn(IsPeripheral));
             return pass;
         }
         public MyBool Includes(DeviceID deviceID)
@@ -274,15 +274,15 @@ namespace PortDeviceValidation
         public void WriteInnerXml(XmlWriter writer)
         {
             Device.WriteInnerXml(writer);
-            if ((Nums)Communication != Nums.Undefined_Any && (Nums)Communication != Nums.DoNotCheck_None)
+            if (Communication != Nums.Undefined_Any && Communication != Nums.DoNotCheck_None)
             {
                 writer.WriteElementString("Communication", Communication.ToString());
             }
-            if ((Nums)SI_DriverCode != Nums.Undefined_Any && (Nums)SI_DriverCode != Nums.DoNotCheck_None)
+            if (SI_DriverCode != Nums.Undefined_Any && SI_DriverCode != Nums.DoNotCheck_None)
             {
                 writer.WriteElementString("SI_DriverCode", ((int)SI_DriverCode).ToString());
             }
-            if ((Nums)IsPeripheral != Nums.Undefined_Any && (Nums)IsPeripheral != Nums.DoNotCheck_None)
+            if (IsPeripheral != Nums.Undefined_Any && IsPeripheral != Nums.DoNotCheck_None)
             {
                 writer.WriteElementString("IsPeripheral", IsPeripheral.ToString());
             }

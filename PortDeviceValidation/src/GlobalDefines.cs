@@ -34,8 +34,8 @@ namespace PortDeviceValidation
 		public const int _DEVICE_FLAG_DEVICE_IS_PERIPHERAL =					28;
 		public const int _DEVICE_FLAG_SUPPORTS_COMPATIBLE_DRIVERS_LIST =		118;
 
-		public const int _DEVICE_ATTRIBUTE_DRIVER_CODE =							(int)512 ;
-		public const int _DEVICE_ATTRIBUTE_REQUIRED_VIRTUAL_DEVICES =			(int)513 ;
+		public const int _DEVICE_ATTRIBUTE_DRIVER_CODE =							512 ;
+		public const int _DEVICE_ATTRIBUTE_REQUIRED_VIRTUAL_DEVICES =			513 ;
 
 		
 		// Config Data IDs

@@ -322,12 +322,12 @@ namespace PortDeviceValidation
         {
             DeviceIDValue deviceValue = GetDeviceInfo(nPortSchema);
 
-            int nRequiresCompatibleDrivers = (int)Nums.Undefined_Any;
+            int nRequiresCompatibleDrivers = Nums.Undefined_Any;
             List<CompatibleDriver> cdList = new List<CompatibleDriver>();
 
             Communication hostComms = (Communication)Nums.Undefined_Any;
-            int nHostVendorCode = (int)Nums.Undefined_Any;
-            int nHostLanguage = (int)Nums.Undefined_Any;
+            int nHostVendorCode = Nums.Undefined_Any;
+            int nHostLanguage = Nums.Undefined_Any;
 
             try
             {
@@ -424,17 +424,17 @@ namespace PortDeviceValidation
                 return null;
             }
 
-            int nVendor = (int)Nums.Undefined_Any;
-            int nLanguage = (int)Nums.Undefined_Any;
-            int nFamily = (int)Nums.Undefined_Any;
-            int nConfig = (int)Nums.Undefined_Any;
-            int nCustom = (int)Nums.Undefined_Any;
+            int nVendor = Nums.Undefined_Any;
+            int nLanguage = Nums.Undefined_Any;
+            int nFamily = Nums.Undefined_Any;
+            int nConfig = Nums.Undefined_Any;
+            int nCustom = Nums.Undefined_Any;
 
-            int nMajorRev = (int)Nums.Undefined_Any;
-            int nMinorRev = (int)Nums.Undefined_Any;
+            int nMajorRev = Nums.Undefined_Any;
+            int nMinorRev = Nums.Undefined_Any;
 
-            int nCIPAB = (int)Nums.Undefined_Any;
-            int nCustomData = (int)Nums.Undefined_Any;
+            int nCIPAB = Nums.Undefined_Any;
+            int nCustomData = Nums.Undefined_Any;
 
             Communication communication = (Communication)Nums.Undefined_Any;
             SI_DriverCode driverCode = (SI_DriverCode)Nums.Undefined_Any;
@@ -1278,7 +1278,7 @@ namespace PortDeviceValidation
                     {
                         // theory: targetPorts was populated with only order=0 ports that were legal to device, SO it must have
                         // worked the first time!
-                        if (testResult.Count != 1 || (bool)(testResult[0].PrimaryAction.ReplacementPort.Port != (Nums)targetPort))
+                        if (testResult.Count != 1 || testResult[0].PrimaryAction.ReplacementPort.Port != (Nums)targetPort)
                         {
                             Logging.WriteLogEvent("Error adding device back into node for a move", LogEventPriority.high, LogEventTypes.DebugAssert | LogEventTypes.LogStackTrace);
                             return MyBool.FALSE;
@@ -1384,7 +1384,7 @@ namespace PortDeviceValidation
                 }
                 comp = Ports[nCount];
 
-                if (comp != null && comp.AllPortsUsed.Contains((int)port))
+                if (comp != null && comp.AllPortsUsed.Contains(port))
                 {
                     // this is our device, but we have to search the tree to find out where the device actually is
                     foundPortDevice = comp;
@@ -1440,7 +1440,7 @@ namespace PortDeviceValidation
             // first build a new node like this one, but with the port we're deleting empty
             _ = Ports; // ensure Ports are populated
             SortedList<int, PortDeviceID> newPorts = new SortedList<int, PortDeviceID>(m_Ports);
-            PortDeviceID currentWithNoDevice = newPorts[(int)deletePort];
+            PortDeviceID currentWithNoDevice = newPorts[deletePort];
             newPorts[deletePort] = new PortDeviceID((Nums)deletePort, null,
                                                     currentWithNoDevice.HostCommunication,
                                                     currentWithNoDevice.HostVendorCode, currentWithNoDevice.HostLanguage,

@@ -247,15 +247,15 @@ namespace PortDeviceValidation
                 bool forceOverride = overrides[offs].ForceOverride;
                 DeviceIDValue newID = overrides[offs].m_OverrideInfo.DeviceValue;
 
-                if ((Nums)newID.Communication != Nums.Unspecified_DoNotOverride && ((MyBool)forceOverride || (Nums)communication == (Nums)Nums.Undefined_Any))
+                if (newID.Communication != Nums.Unspecified_DoNotOverride && ((MyBool)forceOverride || communication == (Nums)Nums.Undefined_Any))
                 {
                     communication = newID.Communication;
                 }
-                if ((Nums)newID.SI_DriverCode != Nums.Unspecified_DoNotOverride && ((MyBool)forceOverride || (Nums)siDriverCode == (Nums)Nums.Undefined_Any))
+                if (newID.SI_DriverCode != Nums.Unspecified_DoNotOverride && ((MyBool)forceOverride || siDriverCode == (Nums)Nums.Undefined_Any))
                 {
                     siDriverCode = newID.SI_DriverCode;
                 }
-                if ((Nums)newID.IsPeripheral != Nums.Unspecified_DoNotOverride && ((MyBool)forceOverride || (Nums)isPeripheral == (Nums)Nums.Undefined_Any))
+                if (newID.IsPeripheral != Nums.Unspecified_DoNotOverride && ((MyBool)forceOverride || isPeripheral == (Nums)Nums.Undefined_Any))
                 {
                     isPeripheral = newID.IsPeripheral;
                 }
@@ -308,11 +308,11 @@ namespace PortDeviceValidation
                 bool forceOverride = overrides[offs].ForceOverride;
                 PortDeviceID newID = overrides[offs].m_OverrideInfo;
 
-                if ((Nums)newID.Port != Nums.Unspecified_DoNotOverride && (forceOverride || port == Nums.Undefined_Any))
+                if (newID.Port != Nums.Unspecified_DoNotOverride && (forceOverride || port == Nums.Undefined_Any))
                 {
                     port = (int)newID.Port;
                 }
-                if ((Nums)newID.SupportsCompatibleDrivers != Nums.Unspecified_DoNotOverride && ((MyBool)forceOverride || (Nums)supportsCompatibleDrivers == (Nums)Nums.Undefined_Any))
+                if (newID.SupportsCompatibleDrivers != Nums.Unspecified_DoNotOverride && ((MyBool)forceOverride || supportsCompatibleDrivers == (Nums)Nums.Undefined_Any))
                 {
                     supportsCompatibleDrivers = newID.SupportsCompatibleDrivers;
                 }
@@ -320,21 +320,21 @@ namespace PortDeviceValidation
                 {
                     hostCompatibleDrivers = newID.HostCompatibleDrivers;
                 }
-                if ((Nums)newID.HostCommunication != Nums.Unspecified_DoNotOverride && ((MyBool)forceOverride || (Nums)hostCommunication == (Nums)Nums.Undefined_Any))
+                if (newID.HostCommunication != Nums.Unspecified_DoNotOverride && ((MyBool)forceOverride || hostCommunication == (Nums)Nums.Undefined_Any))
                 {
                     hostCommunication = newID.HostCommunication;
                 }
-                if ((Nums)newID.HostVendorCode != Nums.Unspecified_DoNotOverride && ((MyBool)forceOverride || hostVendorCode == (Nums)Nums.Undefined_Any))
+                if (newID.HostVendorCode != Nums.Unspecified_DoNotOverride && ((MyBool)forceOverride || hostVendorCode == (Nums)Nums.Undefined_Any))
                 {
                     hostVendorCode = newID.HostVendorCode;
                 }
-                if ((Nums)newID.HostLanguage != Nums.Unspecified_DoNotOverride && ((MyBool)forceOverride || hostLanguage == (Nums)Nums.Undefined_Any))
+                if (newID.HostLanguage != Nums.Unspecified_DoNotOverride && ((MyBool)forceOverride || hostLanguage == (Nums)Nums.Undefined_Any))
                 {
                     hostLanguage = newID.HostLanguage;
                 }
             }//for(offs)
 
-            return new PortDeviceID((Nums)port, deviceValue, hostCommunication, (Nums)hostVendorCode, (Nums)hostLanguage, supportsCompatibleDrivers, hostCompatibleDrivers);
+            return new PortDeviceID((Nums)port, deviceValue, hostCommunication, hostVendorCode, hostLanguage, supportsCompatibleDrivers, hostCompatibleDrivers);
         }
     }//class OverrideInfo
 }
