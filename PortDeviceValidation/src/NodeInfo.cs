@@ -331,11 +331,11 @@ namespace PortDeviceValidation
 
             try
             {
-                m_SchemaManager.GetDeviceAttribute(m_HostSchemaInstance, 4 /* vendor */, out nHostVendorCode);
-                m_SchemaManager.GetDeviceAttribute(m_HostSchemaInstance, 2 /* language */, out nHostLanguage);
+                m_SchemaManager.GetDeviceAttribute(m_HostSchemaInstance, DBMgrDefines._DEVICE_ATTRIBUTE_BRAND_CODE, out nHostVendorCode);
+                m_SchemaManager.GetDeviceAttribute(m_HostSchemaInstance, DBMgrDefines._DEVICE_ATTRIBUTE_LANGUAGE_SELECTED, out nHostLanguage);
                 hostComms = GetCommunication(m_HostSchemaInstance);
 
-                m_SchemaManager.GetDeviceAttributeFlag(m_HostSchemaInstance, 118 /* requires compatible drivers */, out nRequiresCompatibleDrivers);
+                m_SchemaManager.GetDeviceAttributeFlag(m_HostSchemaInstance, DBMgrDefines._DEVICE_FLAG_SUPPORTS_COMPATIBLE_DRIVERS_LIST, out nRequiresCompatibleDrivers);
 
                 // Host can't require compat drivers -- bug in prioritization rules not to have this line
                 if (nPort == 0)
@@ -433,73 +433,73 @@ namespace PortDeviceValidation
             int nMajorRev = Nums.Undefined_Any;
             int nMinorRev = Nums.Undefined_Any;
 
-            int nCIPAB = Nums.Undefined_Any;
-            int nCustomData = Nums.Undefined_Any;
+            int nCustomMajorRev = Nums.Undefined_Any;
+            int nCustomMinorRev = Nums.Undefined_Any;
 
             Communication communication = (Communication)Nums.Undefined_Any;
             SI_DriverCode driverCode = (SI_DriverCode)Nums.Undefined_Any;
-            MyBool supportsCompatibleDrivers = (MyBool)Nums.Undefined_Any;
+            MyBool isPeripheral = (MyBool)Nums.Undefined_Any;
 
-            string sModelNumber = "";
-            string sFamily = "";
-            string sModelSeries = "";
-            string sModelName = "";
+            string sFamilyText = "";
+            string sConfigText = "";
+            string sRatingText = "";
+            string sCustomText = "";
             CategoryList<string> oCatList = new CategoryList<string>();
 
 
             try
             {
                 // DPI attributes
-                m_SchemaManager.GetDeviceAttribute(nSchemaInstance, 4 /* vendor */, out nVendor);
-                m_SchemaManager.GetDeviceAttribute(nSchemaInstance, 2 /* language */, out nLanguage);
-                m_SchemaManager.GetDeviceAttribute(nSchemaInstance, 1 /* family */, out nFamily);
-                m_SchemaManager.GetDeviceAttribute(nSchemaInstance, 3 /* config */, out nConfig);
-                m_SchemaManager.GetDeviceAttribute(nSchemaInstance, 11 /* custom */, out nCustom);
-                m_SchemaManager.GetDeviceAttribute(nSchemaInstance, 12 /* major rev */, out nMajorRev);
-                m_SchemaManager.GetDeviceAttribute(nSchemaInstance, 5 /* minor rev */, out nMinorRev);
+                m_SchemaManager.GetDeviceAttribute(nSchemaInstance, DBMgrDefines._DEVICE_ATTRIBUTE_BRAND_CODE, out nVendor);
+                m_SchemaManager.GetDeviceAttribute(nSchemaInstance, DBMgrDefines._DEVICE_ATTRIBUTE_LANGUAGE_SELECTED, out nLanguage);
+                m_SchemaManager.GetDeviceAttribute(nSchemaInstance, DBMgrDefines._DEVICE_ATTRIBUTE_FAMILY_CODE, out nFamily);
+                m_SchemaManager.GetDeviceAttribute(nSchemaInstance, DBMgrDefines._DEVICE_ATTRIBUTE_CONFIG_CODE, out nConfig);
+                m_SchemaManager.GetDeviceAttribute(nSchemaInstance, DBMgrDefines._DEVICE_ATTRIBUTE_FW_REVISION_MAJOR, out nMajorRev);
+                m_SchemaManager.GetDeviceAttribute(nSchemaInstance, DBMgrDefines._DEVICE_ATTRIBUTE_FW_REVISION_MINOR, out nMinorRev);
+                m_SchemaManager.GetDeviceAttribute(nSchemaInstance, DBMgrDefines._DEVICE_ATTRIBUTE_CUSTOMIZATION_CODE, out nCustom);
 
                 // Other info used if not DPI - both packed into one attribute
                 int nPackedData;
-                // Two values are packed into this attribute: the low byte is CIPAB and the next
-                // byte is custom data. For example, 0x1234 gives CIPAB 0x34 and custom data 0x12;
-                // bits above 15 are dropped.
-                m_SchemaManager.GetDeviceAttribute(nSchemaInstance, 6, out nPackedData);
-                nCIPAB = nPackedData & 0xFF;
-                nCustomData = (nPackedData & 0xFF00) >> 8;
+                // Two values are packed into this attribute: the low byte is the custom major
+                // revision and the next byte the custom minor revision. For example, 0x1234 gives
+                // major 0x34 and minor 0x12; bits above 15 are dropped.
+                m_SchemaManager.GetDeviceAttribute(nSchemaInstance, DBMgrDefines._DEVICE_ATTRIBUTE_CUSTOMIZATION_REVISION, out nPackedData);
+                nCustomMajorRev = nPackedData & 0xFF;
+                nCustomMinorRev = (nPackedData & 0xFF00) >> 8;
 
                 // Communication
                 communication = GetCommunication(nSchemaInstance);
 
                 // Compatible Drivers
                 int nDriverCode;
-                m_SchemaManager.GetDeviceAttribute(nSchemaInstance, 512 /* driver code */, out nDriverCode);
+                m_SchemaManager.GetDeviceAttribute(nSchemaInstance, DBMgrDefines._DEVICE_ATTRIBUTE_DRIVER_CODE, out nDriverCode);
                 driverCode = (SI_DriverCode)nDriverCode;
 
-                // does this device require compat drivers?
-                int nCompatibleDrivers;
-                // The device counts as supporting compatible drivers when this flag is nonzero or
-                // when its family code is one of the three values listed.
-                m_SchemaManager.GetDeviceAttributeFlag(nSchemaInstance, 28, out nCompatibleDrivers);
-                if (nCompatibleDrivers != 0 ||
+                // is this device a peripheral?
+                int nIsPeripheral;
+                // The device counts as a peripheral when this flag is nonzero or when its family
+                // code is one of the three values listed.
+                m_SchemaManager.GetDeviceAttributeFlag(nSchemaInstance, DBMgrDefines._DEVICE_FLAG_DEVICE_IS_PERIPHERAL, out nIsPeripheral);
+                if (nIsPeripheral != 0 ||
                     nFamily == 0 ||
                     nFamily == 255 ||
                     nFamily == 160)
                 {
-                    supportsCompatibleDrivers = MyBool.TRUE;
+                    isPeripheral = MyBool.TRUE;
                 }
                 else
                 {
-                    supportsCompatibleDrivers = MyBool.FALSE;
+                    isPeripheral = MyBool.FALSE;
                 }
 
                 // strings
-                m_SchemaManager.GetDeviceTextAttribute(nSchemaInstance, 3 /* model number */, out sModelNumber);
-                m_SchemaManager.GetDeviceTextAttribute(nSchemaInstance, 4 /* family */, out sFamily);
+                m_SchemaManager.GetDeviceTextAttribute(nSchemaInstance, DBMgrDefines._DEVICE_ATTRIBUTE_DEVICE_TEXT, out sFamilyText);
+                m_SchemaManager.GetDeviceTextAttribute(nSchemaInstance, DBMgrDefines._DEVICE_ATTRIBUTE_CONFIG_TEXT, out sConfigText);
 
                 // New field that the developed was asked to add
-                m_SchemaManager.GetDeviceTextAttribute(nSchemaInstance, 31 /* model series */, out sModelSeries);
+                m_SchemaManager.GetDeviceTextAttribute(nSchemaInstance, DBMgrDefines._DEVICE_ATTRIBUTE_RATING_TEXT, out sRatingText);
 
-                m_SchemaManager.GetDeviceTextAttribute(nSchemaInstance, 5 /* model name */, out sModelName);
+                m_SchemaManager.GetDeviceTextAttribute(nSchemaInstance, DBMgrDefines._DEVICE_ATTRIBUTE_CUSTOMIZATION_TEXT, out sCustomText);
             }
             catch
             {
@@ -509,14 +509,14 @@ namespace PortDeviceValidation
             }
 
             DeviceID deviceId = new DeviceID((Nums)nVendor, (Nums)nLanguage, (Nums)nFamily,
-                (Nums)nConfig, (Nums)nCustom, (Nums)nMajorRev, (Nums)nMinorRev,
-                (Nums)nCIPAB, (Nums)nCustomData);
+                (Nums)nConfig, (Nums)nMajorRev, (Nums)nMinorRev, (Nums)nCustom,
+                (Nums)nCustomMajorRev, (Nums)nCustomMinorRev);
 
             // The fifth string and the category list are always empty for devices read from the
             // database.
             DeviceIDValue deviceValue = new DeviceIDValue(deviceId, communication,
-                driverCode, supportsCompatibleDrivers,
-                sModelNumber, sFamily, sModelSeries, sModelName, "", oCatList);
+                driverCode, isPeripheral,
+                sFamilyText, sConfigText, sRatingText, sCustomText, "", oCatList);
 
             // Overrides are applied after the device is built, so they can change any of the
             // values read above.
@@ -535,29 +535,29 @@ namespace PortDeviceValidation
             Communication communication;
             int nCommType;
 
-            m_SchemaManager.GetDeviceAttribute(nSchemaInstance, 20 /* bus */, out nCommType);
+            m_SchemaManager.GetDeviceAttribute(nSchemaInstance, DBMgrDefines._DEVICE_ATTRIBUTE_DEVICE_OBJECT_TYPE_ID, out nCommType);
 
             switch (nCommType)
             {
-                case 0:
+                case GlobalDefines._OBJECTCLASS_DPI:
                     communication = Communication.DPI;
                     break;
-                case 1:
+                case GlobalDefines._OBJECTCLASS_SCANport:
                     communication = Communication.SCANport;
                     break;
-                case 2:
+                case GlobalDefines._OBJECTCLASS_SERIAL95:
                     communication = Communication.Serial95;
                     break;
-                case 3:
+                case GlobalDefines._OBJECTCLASS_STROMBERG:
                     communication = Communication.Stromberg;
                     break;
-                case 4:
+                case GlobalDefines._OBJECTCLASS_BOTH_DPI_SCANPORT:
                     communication = Communication.DPI | Communication.SCANport;
                     break;
-                case 5:
+                case GlobalDefines._OBJECTCLASS_DSI:
                     communication = Communication.DSI;
                     break;
-                case 6:
+                case GlobalDefines._OBJECTCLASS_MDI:
                     communication = Communication.MDI;
                     break;
                 default:
@@ -1416,7 +1416,7 @@ namespace PortDeviceValidation
 
             int nRequirement;
             // one bit per port, set when the port requires a device
-            m_SchemaManager.GetDeviceAttribute(m_HostSchemaInstance, 513 /* required devices */, out nRequirement);
+            m_SchemaManager.GetDeviceAttribute(m_HostSchemaInstance, DBMgrDefines._DEVICE_ATTRIBUTE_REQUIRED_VIRTUAL_DEVICES, out nRequirement);
 
             return (nRequirement & (1 << nPortNumber)) != 0;
         }
@@ -1912,8 +1912,8 @@ namespace PortDeviceValidation
             string sTag;
             int nDummy1;
             int nDummy2;
-            m_SchemaManager.GetGenericData(nSchemaInstance, 3011 /* LOGIX_DATA_GENERIC_TAG */, out sTag, out nDummy1, out nDummy2);
-            m_SchemaManager.SetGenericData(nSchema, 3012 /* LOGIX_DATA_GENERIC_TAG_NAME */, sTag, nDummy1, out nDummy2);
+            m_SchemaManager.GetGenericData(nSchemaInstance, DBMgrDefines._GENERIC_GET_CONFIG_DATA, out sTag, out nDummy1, out nDummy2);
+            m_SchemaManager.SetGenericData(nSchema, DBMgrDefines._GENERIC_SET_CONFIG_DATA, sTag, nDummy1, out nDummy2);
 
             nCloneSchemaInstance = nSchema;
             return MyBool.TRUE;
@@ -1924,7 +1924,7 @@ namespace PortDeviceValidation
             // Disposes of a schema by sending a single generic-data request with no value, and
             // does not check the outcome.
             int nDummy;
-            m_SchemaManager.SetGenericData(nSchemaInstance, 1051 /* LOGIX_DATA_MY_SCHEMA_INSTANCE < request for DisableNotification ) */, "", 0, out nDummy);
+            m_SchemaManager.SetGenericData(nSchemaInstance, DBMgrDefines._GENERIC_SET_DELETE_SCHEMA_OBJECT, "", 0, out nDummy);
 
             return MyBool.TRUE;
         }
@@ -2001,7 +2001,7 @@ namespace PortDeviceValidation
 
             // reset all protocol attributes so that we don't get an error when it is recreated
             int nDummy;
-            m_SchemaManager.SetGenericData(nPortSchema, 1045 /* LOGIX_DATA_ENFORCE_PROTO, */, "", 0, out nDummy);
+            m_SchemaManager.SetGenericData(nPortSchema, DBMgrDefines._GENERIC_SET_RESTORE_SCHEMA_OBJECT, "", 0, out nDummy);
 
 
             portSchema = nPortSchema;
