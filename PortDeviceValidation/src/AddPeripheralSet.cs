@@ -263,7 +263,7 @@ namespace PortDeviceValidation
             {
                 for (offs = 0; offs < PortRestrictions.Count; offs++)
                 {
-                    GetReplacementsFillOrder_A(AllDevices, PortRestrictions[offs], portsNeedingDevice, replaceResult);
+                    GetReplacementsForFillOrderAtPort(AllDevices, PortRestrictions[offs], portsNeedingDevice, replaceResult);
                 }//for(offs)
             }
             else
@@ -276,12 +276,12 @@ namespace PortDeviceValidation
 
                 for (offs = PortRestrictions.Count - 1; offs >= 0; offs--)
                 {
-                    GetReplacementsFillOrder_A(AllDevices, PortRestrictions[offs], portsNeedingDevice, replaceResult);
+                    GetReplacementsForFillOrderAtPort(AllDevices, PortRestrictions[offs], portsNeedingDevice, replaceResult);
                 }//for(offs)
             }
             return true;
         }//bool GetReplacementsForFillOrder
-        private void GetReplacementsFillOrder_A(NodeInfo AllDevices, int index_port, LinkedList<PortDeviceID> portsNeedingDevice, List<ReplacemetPortInfo> replaceResult)
+        private void GetReplacementsForFillOrderAtPort(NodeInfo AllDevices, int index_port, LinkedList<PortDeviceID> portsNeedingDevice, List<ReplacemetPortInfo> replaceResult)
         {
             if (!AllDevices.Ports.Contains(index_port))
             {
@@ -314,7 +314,7 @@ namespace PortDeviceValidation
                 portsNeedingDevice.RemoveFirst();
                 portsNeedingDevice.AddLast(oldDevice);
             }
-        }//GetReplacementsFillOrder_A
+        }//GetReplacementsForFillOrderAtPort
 
         public bool DevicesInProperFillOrder(NodeInfo AllDevices)
         {

@@ -526,7 +526,7 @@ namespace PortDeviceValidation
 
 		public event EventHandler<ExpandingEventArgs> BeforeExpand;
 		public event EventHandler<ExpandedEventArgs> AfterExpand;
-		public event EventHandler<CollapsingEventArgs> BeforeCollpase;
+		public event EventHandler<CollapsingEventArgs> BeforeCollapse;
 		public event EventHandler<CollapsedEventArgs> AfterCollapse;
 
 		/// <summary>
@@ -545,10 +545,10 @@ namespace PortDeviceValidation
 				AfterExpand (this, e);
 		}
 
-		protected internal virtual void OnBeforeCollpase (CollapsingEventArgs e)
+		protected internal virtual void OnBeforeCollapse (CollapsingEventArgs e)
 		{
-			if (BeforeCollpase != null)
-				BeforeCollpase (this, e);
+			if (BeforeCollapse != null)
+				BeforeCollapse (this, e);
 		}
 
 		protected internal virtual void OnAfterCollapse (CollapsedEventArgs e)

@@ -288,7 +288,7 @@ namespace PortDeviceValidation
             // then returns false with no rows changed. As in Expand, a node with no grid hides its
             // children without events or invalidation.
             if (CategoryTreeGrid != null)
-                CategoryTreeGrid.OnBeforeCollpase(e);
+                CategoryTreeGrid.OnBeforeCollapse(e);
             if (e.Cancel)
                 return false;
 
@@ -356,12 +356,12 @@ namespace PortDeviceValidation
                     // children as possible show. Example: display 200, node 20 and five children
                     // of 50 give 220 after the fourth child, so the node scrolls to the top.
                     bool top_set = false;
-                    int TheHei = Height;
+                    int totalHeight = Height;
                     int i = 0;
                     for (; i < Nodes.Count; ++i)
                     {
-                        TheHei += Nodes[i].Height;
-                        if (displayHeight < TheHei)
+                        totalHeight += Nodes[i].Height;
+                        if (displayHeight < totalHeight)
                         {
                             CategoryTreeGrid.FirstDisplayedScrollingRowIndex = Index;
                             top_set = true;
@@ -371,7 +371,7 @@ namespace PortDeviceValidation
 
                     // If the whole block fits, and its bottom (the node's top plus the total
                     // height) lies within the display, no scrolling is needed.
-                    if ((!top_set) && (displayHeight >= TreeCellTop + TheHei))
+                    if ((!top_set) && (displayHeight >= TreeCellTop + totalHeight))
                         top_set = true;
 
                     // we couldn't make the whole strip fit on the list... therefore, trim it from the top row as much as possible
@@ -387,8 +387,8 @@ namespace PortDeviceValidation
                             if (CategoryTreeGrid.Rows[i].Visible == false) // don't add non visible rows because the top row index doesn't take hidden rows into account
                                 continue;
 
-                            TheHei += CategoryTreeGrid.Rows[i].Height;
-                            if (displayHeight < TheHei)
+                            totalHeight += CategoryTreeGrid.Rows[i].Height;
+                            if (displayHeight < totalHeight)
                             {
                                 CategoryTreeGrid.FirstDisplayedScrollingRowIndex = rowsToTop;
                                 top_set = true;

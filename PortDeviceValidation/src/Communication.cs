@@ -131,7 +131,7 @@ namespace PortDeviceValidation
             if (this == DoNotCheck_None || number == DoNotCheck_None || this == Unspecified_DoNotOverride || number == Unspecified_DoNotOverride)
                 return MyBool.MAYBE;   //to many scenarios to call wrong
             if (number == Undefined_Any)
-                return MyBool.TRUE;   //equal or lst is Unmdefined_any
+                return MyBool.TRUE;   //equal or number is Undefined_Any
 
             return (Number & number.Number) != 0;
         }

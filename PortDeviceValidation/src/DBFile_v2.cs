@@ -213,7 +213,7 @@ namespace PortDeviceValidation
                         int xSearchIndex = 0;
                         for (; xSearchIndex < xFoundDBs.Count; xSearchIndex++)
                         {
-                            if ((xFoundTopOnlyDevices[xSearchIndex].VenforCode == brand)
+                            if ((xFoundTopOnlyDevices[xSearchIndex].VendorCode == brand)
                                 && (xFoundTopOnlyDevices[xSearchIndex].FamilyCode == family)
                                 && (xFoundTopOnlyDevices[xSearchIndex].ConfigCode == xConfigCode || xClearConfigText)
                                 && (xFoundTopOnlyDevices[xSearchIndex].CustomCode == custom))
@@ -272,7 +272,7 @@ namespace PortDeviceValidation
                 return;
             PortDeviceID xPost = xPortDevice;
             // Strickly altered the next line to modify the CURRENT LANGUAGE:
-            xPortDevice = new PortDeviceID(xPost.Port, new DeviceIDValue(new DeviceID(xPost.DeviceValue.Device.VenforCode, language,
+            xPortDevice = new PortDeviceID(xPost.Port, new DeviceIDValue(new DeviceID(xPost.DeviceValue.Device.VendorCode, language,
                                                                                   xPost.DeviceValue.Device.FamilyCode, xPost.DeviceValue.Device.ConfigCode,
                                                                                   majorRev, minorRev,
                                                                                   xPost.DeviceValue.Device.CustomCode, xPost.DeviceValue.Device.CustomMajorRev, xPost.DeviceValue.Device.CustomMinorRev),

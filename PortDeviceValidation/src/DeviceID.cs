@@ -16,7 +16,7 @@ namespace PortDeviceValidation
         private Nums m_CustomMajorRev;
         private Nums m_CustomMinorRev;
 
-        public Nums VenforCode { [DebuggerStepThrough]get { return m_VendorCode; } }
+        public Nums VendorCode { [DebuggerStepThrough]get { return m_VendorCode; } }
         public Nums LanguageCode { [DebuggerStepThrough]get { return m_LanguageCode; } }
         public Nums FamilyCode { [DebuggerStepThrough]get { return m_FamilyCode; } }
         public Nums ConfigCode { [DebuggerStepThrough]get { return m_ConfigCode; } }
@@ -28,7 +28,7 @@ namespace PortDeviceValidation
 
         public DeviceID(DeviceID device, DeviceID overrideInfo)
         {
-            m_VendorCode = device.VenforCode;
+            m_VendorCode = device.VendorCode;
             m_LanguageCode = device.LanguageCode;
             m_FamilyCode = device.FamilyCode;
             m_ConfigCode = device.ConfigCode;
@@ -38,9 +38,9 @@ namespace PortDeviceValidation
             m_CustomMajorRev = device.CustomMajorRev;
             m_CustomMinorRev = device.CustomMinorRev;
 
-            if (overrideInfo.VenforCode != Nums.Unspecified_DoNotOverride)
+            if (overrideInfo.VendorCode != Nums.Unspecified_DoNotOverride)
             {
-                m_VendorCode = overrideInfo.VenforCode;
+                m_VendorCode = overrideInfo.VendorCode;
             }
             if (overrideInfo.LanguageCode != Nums.Unspecified_DoNotOverride)
             {
@@ -180,7 +180,7 @@ namespace PortDeviceValidation
             {
                 return MyBool.FALSE;
             }
-            MyBool pass = deviceID.VenforCode.IncludedIn(VenforCode);
+            MyBool pass = deviceID.VendorCode.IncludedIn(VendorCode);
             pass = pass && deviceID.LanguageCode.IncludedIn(LanguageCode);
             pass = pass && deviceID.FamilyCode.IncludedIn(FamilyCode);
             pass = pass && deviceID.ConfigCode.IncludedIn(ConfigCode);
@@ -201,9 +201,9 @@ namespace PortDeviceValidation
 
         public virtual void WriteInnerXml(XmlWriter writer)
         {
-            if (VenforCode != Nums.Undefined_Any && VenforCode != Nums.DoNotCheck_None)
+            if (VendorCode != Nums.Undefined_Any && VendorCode != Nums.DoNotCheck_None)
             {
-                writer.WriteElementString("VendorID", VenforCode.ToString());
+                writer.WriteElementString("VendorID", VendorCode.ToString());
             }
             if (LanguageCode != Nums.Undefined_Any && LanguageCode != Nums.DoNotCheck_None)
             {

@@ -84,7 +84,7 @@ namespace PortDeviceValidation
         /// </summary>
         static Nums[] Codes(DeviceID device)
         {
-            return new Nums[] { device.VenforCode, device.LanguageCode, device.FamilyCode, device.ConfigCode, device.MajorRev,
+            return new Nums[] { device.VendorCode, device.LanguageCode, device.FamilyCode, device.ConfigCode, device.MajorRev,
                 device.MinorRev, device.CustomCode, device.CustomMajorRev, device.CustomMinorRev };
         }
 

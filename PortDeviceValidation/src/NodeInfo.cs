@@ -1485,25 +1485,25 @@ namespace PortDeviceValidation
                 set.GetReplacementsForFillOrder(this, out setReplaceInfo);
 
                 // for each device in the peripheral set,
-                foreach (ReplacemetPortInfo set_pInfo in setReplaceInfo)
+                foreach (ReplacemetPortInfo setPortInfo in setReplaceInfo)
                 {
                     // see if we've already been used
-                    bool bAlreadyUsed = true;
+                    bool bNotYetUsed = true;
                     // The flag stays true, and the entry is added, only when no earlier entry has
                     // the same original port or replacement port.
                     foreach (ReplacemetPortInfo previousPort in replaceResult)
                     {
-                        if (previousPort.OriginalPort.Port == set_pInfo.OriginalPort.Port ||
-                            previousPort.ReplacementPort.Port == set_pInfo.ReplacementPort.Port)
+                        if (previousPort.OriginalPort.Port == setPortInfo.OriginalPort.Port ||
+                            previousPort.ReplacementPort.Port == setPortInfo.ReplacementPort.Port)
                         {
-                            bAlreadyUsed = false;
+                            bNotYetUsed = false;
                             break;
                         }
                     }
 
-                    if (bAlreadyUsed)
+                    if (bNotYetUsed)
                     {
-                        replaceResult.Add(set_pInfo);
+                        replaceResult.Add(setPortInfo);
                     }
                 }
             }
@@ -1559,7 +1559,7 @@ namespace PortDeviceValidation
             // loop through all the info in our CDI
             m_CustomDeviceInfo.GetAddPeripheralSets(this, null, out supportingSetList);
 
-            MyBool bCmpEqStat = MyBool.TRUE;
+            MyBool requiredPortsFilled = MyBool.TRUE;
 
             foreach (PortDeviceID portInfo in Ports)
             {
@@ -1567,7 +1567,7 @@ namespace PortDeviceValidation
                 {
                     // Missing required devices are combined into the result through MyBool's &
                     // operator instead of causing an immediate failure.
-                    bCmpEqStat &= MyBool.MAYBE;
+                    requiredPortsFilled &= MyBool.MAYBE;
                 }
 
                 // The ignored port is the one just targeted, whose fit the caller has already
@@ -1578,19 +1578,19 @@ namespace PortDeviceValidation
                 }
             }
 
-            // CompProduce will be true only when all of the other CompProduce check out
-            bool bCompProduce = true;
+            // bInFillOrder will be true only when every set is in proper fill order
+            bool bInFillOrder = true;
             // Stops at the first set that is out of fill order.
             foreach (AddPeripheralSet set in supportingSetList)
             {
                 if (!set.DevicesInProperFillOrder(this))
                 {
-                    bCompProduce = false;
+                    bInFillOrder = false;
                     break;
                 }
             }
 
-            return bCmpEqStat & bCompProduce;
+            return requiredPortsFilled & bInFillOrder;
         }
 
         /// <summary>
@@ -1797,7 +1797,7 @@ namespace PortDeviceValidation
                     }
 
                     // Processing continues after a failure; the &= only records it in the result.
-                    retCode &= PerformDisplace_A(replace, out thisInfo);
+                    retCode &= PerformDisplace_FirstPass(replace, out thisInfo);
                     
                     if (thisInfo != null)
                     {
@@ -1829,7 +1829,7 @@ namespace PortDeviceValidation
                 // added.
                 foreach (ReAddInfo toAdd in readdInfo)
                 {
-                    retCode &= PerformDisplace_B(toAdd);
+                    retCode &= PerformDisplace_SecondPass(toAdd);
                 }
             }
             finally // release the cache
@@ -1852,14 +1852,14 @@ namespace PortDeviceValidation
         /// the device and queues its schema for re-adding when one came back; a fake device gives
         /// no schema and is not queued.
         /// </summary>
-        private MyBool PerformDisplace_A(ReplacemetPortInfo rpi, out ReAddInfo reAdd_buf)
+        private MyBool PerformDisplace_FirstPass(ReplacemetPortInfo rpi, out ReAddInfo reAddInfo)
         {
-            reAdd_buf = null;
+            reAddInfo = null;
 
             switch (rpi.ReplacementType)
             {
                 case ReplacementTypes.Add:
-                    reAdd_buf = new ReAddInfo(rpi, -1);
+                    reAddInfo = new ReAddInfo(rpi, -1);
                     return MyBool.TRUE;
                 case ReplacementTypes.Delete:
                     return DeleteDevice(rpi.OriginalPort);
@@ -1868,7 +1868,7 @@ namespace PortDeviceValidation
                     MyBool bTemp = PullDeviceFromTree(rpi.OriginalPort, out nResult);
                     if (bTemp && nResult > 0)
                     {
-                        reAdd_buf = new ReAddInfo(rpi, nResult);
+                        reAddInfo = new ReAddInfo(rpi, nResult);
                     }
                     return bTemp;
                 case ReplacementTypes.Nothing:
@@ -1882,7 +1882,7 @@ namespace PortDeviceValidation
         /// The second pass. A schema of zero or less means a new device is created and added;
         /// otherwise the pulled schema is attached at its new port.
         /// </summary>
-        private MyBool PerformDisplace_B(ReAddInfo rai)
+        private MyBool PerformDisplace_SecondPass(ReAddInfo rai)
         {
             if (rai.PortSchema <= 0)
             {
@@ -2049,7 +2049,7 @@ namespace PortDeviceValidation
             int nRetCode;
 
             m_SchemaManager.ExternalCreateSchemaInstanceV2(
-                (int)device.VenforCode,
+                (int)device.VendorCode,
                 (int)device.LanguageCode,
                 (int)device.FamilyCode,
                 (int)device.ConfigCode,

@@ -164,7 +164,7 @@ namespace PortDeviceValidation
         /// </summary>
         public static DeviceID GetOverrideInfo(IList<OverrideInfo> overrides, DeviceID device)
         {
-            int venforCode = (int)device.VenforCode;
+            int vendorCode = (int)device.VendorCode;
             int languageCode = (int)device.LanguageCode;
             int familyCode = (int)device.FamilyCode;
             int configCode = (int)device.ConfigCode;
@@ -179,9 +179,9 @@ namespace PortDeviceValidation
                 bool forceOverride = overrides[offs].ForceOverride;
                 DeviceID newID = overrides[offs].Override_Info.DeviceValue.Device;
 
-                if (newID.VenforCode != Nums.Unspecified_DoNotOverride && (forceOverride || venforCode == Nums.Undefined_Any))
+                if (newID.VendorCode != Nums.Unspecified_DoNotOverride && (forceOverride || vendorCode == Nums.Undefined_Any))
                 {
-                    venforCode = (int)newID.VenforCode;
+                    vendorCode = (int)newID.VendorCode;
                 }
                 if (newID.LanguageCode != Nums.Unspecified_DoNotOverride && (forceOverride || languageCode == Nums.Undefined_Any))
                 {
@@ -217,7 +217,7 @@ namespace PortDeviceValidation
                 }
             }//for(offs)
 
-            return new DeviceID((Nums)venforCode, (Nums)languageCode, (Nums)familyCode, (Nums)configCode, (Nums)majorRev, (Nums)minorRev, (Nums)customCode, (Nums)customMajorRev, (Nums)customMinorRev);
+            return new DeviceID((Nums)vendorCode, (Nums)languageCode, (Nums)familyCode, (Nums)configCode, (Nums)majorRev, (Nums)minorRev, (Nums)customCode, (Nums)customMajorRev, (Nums)customMinorRev);
         }
         /// <summary>
         /// Fills in 'unknown' or 'requested' with 'device' values.

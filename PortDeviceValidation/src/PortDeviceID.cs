@@ -417,7 +417,7 @@ namespace PortDeviceValidation
             if (device == null)
                 return MyBool.MAYBE;
 
-            return device.VenforCode.IncludedIn(HostVendorCode);
+            return device.VendorCode.IncludedIn(HostVendorCode);
         }
 
         public void ToXml(XmlWriter writer)

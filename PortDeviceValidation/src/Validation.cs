@@ -308,7 +308,7 @@ namespace PortDeviceValidation
                                 {
                                     DeviceID currentID = text.PrimaryAction.ReplacementPort.DeviceValue.Device;
 
-                                    if (currentID.VenforCode == addDevice.VenforCode &&
+                                    if (currentID.VendorCode == addDevice.VendorCode &&
                                         currentID.FamilyCode == addDevice.FamilyCode &&
                                         currentID.ConfigCode == addDevice.ConfigCode &&
                                         currentID.CustomCode == addDevice.CustomCode)
@@ -431,7 +431,7 @@ namespace PortDeviceValidation
                             //might not be filled out correctly.. or might be different if custom
 
                             //we're filtering out duplicates that can be fixed with displaces
-                            if (devices[i].PrimaryAction.ReplacementPort.DeviceValue.Device.VenforCode == text.PrimaryAction.ReplacementPort.DeviceValue.Device.VenforCode &&
+                            if (devices[i].PrimaryAction.ReplacementPort.DeviceValue.Device.VendorCode == text.PrimaryAction.ReplacementPort.DeviceValue.Device.VendorCode &&
                                 devices[i].PrimaryAction.ReplacementPort.DeviceValue.Device.FamilyCode == text.PrimaryAction.ReplacementPort.DeviceValue.Device.FamilyCode &&
                                 devices[i].PrimaryAction.ReplacementPort.DeviceValue.Device.ConfigCode == text.PrimaryAction.ReplacementPort.DeviceValue.Device.ConfigCode &&
                                 devices[i].PrimaryAction.ReplacementPort.DeviceValue.Device.CustomCode == text.PrimaryAction.ReplacementPort.DeviceValue.Device.CustomCode)
