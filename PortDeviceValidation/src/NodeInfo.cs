@@ -779,7 +779,7 @@ namespace PortDeviceValidation
                 AllDisplacePortText insertThis;
                 // Equals ensures that even though the copy of it doesn't have all the data of the original, they are still treated as 
                 // equal
-                // Gives us the simple cases (can hold itself, can hold anything that did (through simulated01 identical structure))
+                // Gives us the simple cases (can hold itself, can hold anything that did (through a simulated identical structure))
                 if (CanReplaceDisplacedPortsAfterAdd(allPortInfo.PortDevice.DeviceValue, (int)allPortInfo.PortDevice.Port, includeUsedPorts, out insertThis) != MyBool.FALSE)
                 {
                     // Each candidate port that can take the device, with its displaced devices
