@@ -192,7 +192,7 @@ namespace PortDeviceValidation
 
         public int GetNewDevice_2(string bstrIncludePortDevices, int nParentHwnd, int nIncludeUsedPorts, int nSkipUI_IfOneDevice, out string bstrNewDevice)
         {
-            return GetNewDevice(0, "", -1, "", bstrIncludePortDevices, nParentHwnd, nIncludeUsedPorts, nSkipUI_IfOneDevice, out bstrNewDevice);
+            return GetNewDevice(0, "", Nums.Undefined_Any, "", bstrIncludePortDevices, nParentHwnd, nIncludeUsedPorts, nSkipUI_IfOneDevice, out bstrNewDevice);
         }
 
         public int GetPortRequiresDevice(int nHostSchemaInstance, string strOverrideInfo, int nPortNumber, out int nRequiresDevice)

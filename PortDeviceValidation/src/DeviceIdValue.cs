@@ -32,7 +32,7 @@ namespace PortDeviceValidation
         {
             get
             {
-                if (Device.CustomCode != (Nums)(-1) &&
+                if (Device.CustomCode != (Nums)Nums.Undefined_Any &&
                     Device.CustomCode != (Nums)0 &&
                     (MyBool)!String.IsNullOrEmpty(CustomText))
                 {
