@@ -172,7 +172,7 @@ namespace PortDeviceValidation
             {
                 // Forces FillPorts so that m_Ports exists before overrides are applied to its
                 // entries.
-                var junk = Ports;
+                _ = Ports;
                 int nPortIndex;
 
                 foreach (OverrideInfo info in overrideInfo)
@@ -415,10 +415,8 @@ namespace PortDeviceValidation
         /// or less means an empty port and gives null, which the rest of the code treats as no
         /// device.
         /// </summary>
-        internal DeviceIDValue GetDeviceInfo(int nPortSchema)
+        internal DeviceIDValue GetDeviceInfo(int nSchemaInstance)
         {
-            int nSchemaInstance = nPortSchema;
-
             if (nSchemaInstance <= 0)
             {
                 return null;
