@@ -457,7 +457,7 @@ namespace PortDeviceValidation
 				// category name.
 				node.Cells.Add (col.CellTemplate.Clone () as DataGridViewCell);
 
-				// Set category name (if its a CategoryCellTree)
+				// Set category name (if its a CategoryTreeCell)
 				if (col.CellTemplate is CategoryTreeCell)
 					node.Cells[node.Cells.Count - 1].Value = category;
 			}
